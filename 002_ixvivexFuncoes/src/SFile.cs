@@ -1,0 +1,78 @@
+using System.Text;
+using System.IO;
+using System.Security;
+using System.Security.Cryptography;
+
+namespace _ixvivex.Funcoes
+{
+    #region <<< Encrypting Files >>>
+    public class SFile
+    {
+        public static string GenerateKey()
+        {
+            //Create DES crypt service provider, automatically generates key and IV.
+            DESCryptoServiceProvider desCrypt = (DESCryptoServiceProvider)DESCryptoServiceProvider.Create();
+            return System.Text.Encoding.ASCII.GetString(desCrypt.Key);
+        }
+        /// <summary>
+        /// Encrypt a File
+        /// </summary>
+        /// <param name="sInputFilename">File to encrypt</param>
+        /// <param name="sOutputFilename">Resulting encrypted file</param>
+        /// <param name="sKey">Encrypting Key</param>
+        public static void EF(string sInputFilename, string sOutputFilename, string sKey)
+        {
+            FileStream fsInput = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read);
+            FileStream fsEncrypted = new FileStream(sOutputFilename, FileMode.Create, FileAccess.Write);
+            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
+
+            DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
+            DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+
+            ICryptoTransform desencrypt = DES.CreateEncryptor();
+            CryptoStream cryptostream = new CryptoStream(fsEncrypted, desencrypt, CryptoStreamMode.Write);
+
+            byte[] bytearrayinput = new byte[fsInput.Length];
+            fsInput.Read(bytearrayinput, 0, bytearrayinput.Length);
+            cryptostream.Write(bytearrayinput, 0, bytearrayinput.Length);
+            cryptostream.Close();
+            fsInput.Close();
+            fsEncrypted.Close();
+        }
+        /// <summary>
+        /// Decrypt a File
+        /// </summary>
+        /// <param name="sInputFilename">File to Decrypt</param>
+        /// <param name="sOutputFilename">Decrypted File</param>
+        /// <param name="sKey">Key</param>
+        public static void DF(string sInputFilename, string sOutputFilename, string sKey)
+        {
+            StreamWriter fsDecrypted = new StreamWriter(sOutputFilename);
+            string funcao = DFM(sInputFilename, sKey);
+            fsDecrypted.Write(funcao);
+            fsDecrypted.Flush();
+            fsDecrypted.Close();
+        }
+        /// <summary>
+        /// Decrypt a File e retorna a string descriptografada.
+        /// </summary>
+        /// <param name="sInputFilename">File to Decrypt</param>
+        /// <param name="sKey">Key</param>
+        /// <returns></returns>
+        public static string DFM(string sInputFilename, string sKey)
+        {
+            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
+
+            DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
+            DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+
+            FileStream fsread = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read);
+            ICryptoTransform desdecrypt = DES.CreateDecryptor();
+            CryptoStream cryptostreamDecr = new CryptoStream(fsread, desdecrypt, CryptoStreamMode.Read);
+
+            StreamReader ssr = new StreamReader(cryptostreamDecr);
+            return ssr.ReadToEnd();
+        }
+    }
+    #endregion
+}
