@@ -1,0 +1,26 @@
+using System;
+using _ixvivex.Funcoes;
+using Xunit;
+
+namespace Funcoes.Tests
+{
+    public class ValidacaoTests
+    {
+        [Fact]
+        public void CpfValidoInvalidoERepetido()
+        {
+            Assert.True(clsValidacao._ixvivexValidaCPF("529.982.247-25"));
+            Assert.False(clsValidacao._ixvivexValidaCPF("529.982.247-24"));
+            Assert.False(clsValidacao._ixvivexValidaCPF("111.111.111-11"));
+            Assert.Throws<Exception>(() => clsValidacao._ixvivexValidaCPF("123"));
+        }
+
+        [Fact]
+        public void CnpjValidoInvalidoERepetido()
+        {
+            Assert.True(clsValidacao._ixvivexValidaCNPJ("11.222.333/0001-81"));
+            Assert.False(clsValidacao._ixvivexValidaCNPJ("11.222.333/0001-80"));
+            Assert.False(clsValidacao._ixvivexValidaCNPJ("00.000.000/0000-00"));
+        }
+    }
+}
