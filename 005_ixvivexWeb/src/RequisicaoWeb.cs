@@ -122,9 +122,8 @@ namespace _ixvivex.Web
 			{
 				int bytesRead = 0;
 				byte[] buffer = new byte[1024];
-				// The loop keeps going while bytes arrive or while declared length remains.
-				while ((bytesRead = srcStream.Read(buffer, 0, buffer.Length)) > 0 ||
-				   lenght > 0)
+				// The loop keeps going while bytes arrive and ends at the end of the stream.
+				while ((bytesRead = srcStream.Read(buffer, 0, buffer.Length)) > 0)
 				{
 					lenght = lenght - bytesRead;
 					destStream.Write(buffer, 0, bytesRead);
