@@ -88,10 +88,12 @@ namespace _ixvivex.Util
         {
             if (string.IsNullOrEmpty(input))
                 return "";
-            Encoding enc = System.Text.Encoding.GetEncoding("iso-8859-8");
-            byte[] tempBytes = enc.GetBytes(input);
+            StringBuilder sb = new StringBuilder();
+            foreach (char c in input.Normalize(NormalizationForm.FormD))
+                if (System.Globalization.CharUnicodeInfo.GetUnicodeCategory(c) != System.Globalization.UnicodeCategory.NonSpacingMark)
+                    sb.Append(c);
 
-            return System.Text.Encoding.UTF8.GetString(tempBytes);
+            return sb.ToString().Normalize(NormalizationForm.FormC);
 
         }
         /// <summary>

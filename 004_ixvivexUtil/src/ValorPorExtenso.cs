@@ -131,7 +131,7 @@ namespace _ixvivex.Util
             // higher group is set, as in 2,000,000, which needs "DE" before the currency word.
             if (numeroLista.Count <= 3)
                 return false;
-            if ((!EhGrupoZero(1)) && (!EhGrupoZero(2)))
+            if ((!EhGrupoZero(1)) || (!EhGrupoZero(2)))
                 return false;
             bool temGrupo = false;
             for (int i = 3; i < numeroLista.Count; i++)
@@ -211,7 +211,7 @@ namespace _ixvivex.Util
                 while (str.ToString().EndsWith(" "))
                     str.Length -= 1;
                 if (EhUnicoGrupo())
-                    str.Append(" DE ");
+                    str.Append(" DE");
                 // Prefixing "H" to a leading "UM" when the top group is one.
                 if (EhPrimeiroGrupoUm())
                     str.Insert(0, "H");
