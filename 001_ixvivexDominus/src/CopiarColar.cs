@@ -7,7 +7,7 @@ namespace _ixvivex.Dominus
     public class CopiarColar
     {
         private Form form;
-        private DataTable dtCopiarColar;
+        private static DataTable dtCopiarColar;
         public CopiarColar(Form form)
         {
             this.form = form;
@@ -27,6 +27,7 @@ namespace _ixvivex.Dominus
         public void Copiar()
         {
             this.CriarColunas();
+            dtCopiarColar.Rows.Clear();
             getControls(form);
 
         }
@@ -36,13 +37,49 @@ namespace _ixvivex.Dominus
             foreach (Control obj in c.Controls)
             {
                 String valor = obj.GetType().ToString();
+                if (obj is TextBoxBase || obj is ComboBox)
+                    dtCopiarColar.Rows.Add(obj.Name, valor, obj.Text);
+                else if (obj is CheckBox)
+                    dtCopiarColar.Rows.Add(obj.Name, valor, ((CheckBox)obj).Checked);
+                else if (obj is RadioButton)
+                    dtCopiarColar.Rows.Add(obj.Name, valor, ((RadioButton)obj).Checked);
+                else if (obj is DateTimePicker)
+                    dtCopiarColar.Rows.Add(obj.Name, valor, ((DateTimePicker)obj).Value);
+                else if (obj is NumericUpDown)
+                    dtCopiarColar.Rows.Add(obj.Name, valor, ((NumericUpDown)obj).Value);
                 getControls(obj);
+            }
+        }
+
+        private void setControls(Control c)
+        {
+            foreach (Control obj in c.Controls)
+            {
+                DataRow[] rows = dtCopiarColar.Select("Field = '" + obj.Name + "' and Type = '" + obj.GetType().ToString() + "'");
+                if (rows.Length > 0)
+                {
+                    object valor = rows[0]["Value"];
+                    if (obj is TextBoxBase || obj is ComboBox)
+                        obj.Text = valor.ToString();
+                    else if (obj is CheckBox)
+                        ((CheckBox)obj).Checked = (bool)valor;
+                    else if (obj is RadioButton)
+                        ((RadioButton)obj).Checked = (bool)valor;
+                    else if (obj is DateTimePicker)
+                        ((DateTimePicker)obj).Value = (DateTime)valor;
+                    else if (obj is NumericUpDown)
+                        ((NumericUpDown)obj).Value = (decimal)valor;
+                }
+                setControls(obj);
             }
         }
 
         public void Colar()
         {
-
+            if (dtCopiarColar != null)
+            {
+                setControls(form);
+            }
         }
     }
 }

@@ -335,8 +335,8 @@ namespace _ixvivex.Dominus
         //Pega os campos e valores da tabela Log, a ser inserida no banco de dados
         public void CarregarDadosLog()
         {
-            // The tables are created once per instance and kept. Each call, including each retry,
-            // appends rows to them.
+            // The tables are created once per instance and emptied on each call, so a retry does
+            // not write the rows of an earlier attempt again.
             if(logevento ==null)
             {
                 logevento = new DataTable();
@@ -351,6 +351,8 @@ namespace _ixvivex.Dominus
                 logeventoitem.Columns.Add(new System.Data.DataColumn("ds_campos"));
                 logeventoitem.Columns.Add(new System.Data.DataColumn("ds_valorcampos"));
             }
+            logevento.Clear();
+            logeventoitem.Clear();
             System.Data.DataRow dr = logevento.NewRow();
             dr["nm_tabela"] = GetTabela(this.nomeClasse);
             dr["ds_chave"] = GetKeys(GetTabela(this.nomeClasse));

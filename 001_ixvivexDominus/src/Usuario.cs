@@ -262,7 +262,7 @@ namespace _ixvivex.Dominus
                             inativo = true;
                         }
                         if ((!String.IsNullOrEmpty(dr["dt_atualizacaoSenha"].ToString()) && Int32.Parse(dr["nu_diasExpiracao"].ToString()) > 0) &&
-                            (clsUtil.DateDiff(DateInterval.Day, Convert.ToDateTime(dr["dt_atualizacaoSenha"].ToString()), Convert.ToDateTime(dr["dt_atual"].ToString())) > Int32.Parse(dr["nu_diasExpiracao"].ToString())))
+                            (clsUtil.DateDiff(clsUtil.DateInterval.Day, Convert.ToDateTime(dr["dt_atualizacaoSenha"].ToString()), Convert.ToDateTime(dr["dt_atual"].ToString())) > Int32.Parse(dr["nu_diasExpiracao"].ToString())))
                         {
                             flSenhaExpirou = true;
                         }

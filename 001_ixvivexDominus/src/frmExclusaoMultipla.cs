@@ -155,11 +155,11 @@ namespace _ixvivex.Dominus
                         {
                             String sqRegistro = gridConsulta.Rows[i].Cells["TargetException"].Value.ToString();
                             String mensagem = "Falha em " + frmFilho.Text + ": " + sqRegistro + ".";
-                            Funcoes.TratarExcecao(mensagem, ex.InnerException);
+                            _ixvivex.Util.Funcoes.TratarExcecao(mensagem, ex.InnerException);
                         }
                         else
                         {
-                            Funcoes.TratarExcecao(ex.InnerException);
+                            _ixvivex.Util.Funcoes.TratarExcecao(ex.InnerException);
                         }
 
                         //Desfaz modo Excluir
