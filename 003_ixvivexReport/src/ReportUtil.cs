@@ -13,12 +13,7 @@ namespace _ixvivex.Report
             // with a trailing backslash.
             string location = Assembly.GetExecutingAssembly().Location;
 
-            System.Collections.ArrayList pathSplited = new System.Collections.ArrayList(location.Split('\\'));
-            
-            for (int i = 0; i < pathSplited.Count - 1; i++)
-            {
-                path += pathSplited[i].ToString() + @"\";
-            }
+            path = System.IO.Path.GetDirectoryName(location) + System.IO.Path.DirectorySeparatorChar;
 
             return path;
         }        
