@@ -69,7 +69,6 @@ namespace _ixvivex.Dominus
                     // Moving the selection raises SelectedIndexChanged, which resets the arrow
                     // buttons for the new position.
                     lstColuna.SelectedIndex = lstColuna.SelectedIndex - 1;
-                    dtColuna.AcceptChanges();
                 }
             }
         }
@@ -95,7 +94,6 @@ namespace _ixvivex.Dominus
                     dtColuna.Rows[lstColuna.SelectedIndex]["dsColuna"] = description;
 
                     lstColuna.SelectedIndex = lstColuna.SelectedIndex + 1;
-                    dtColuna.AcceptChanges();
                 }
             }
         }
@@ -127,14 +125,15 @@ namespace _ixvivex.Dominus
         private void btnOK_Click(object sender, EventArgs e)
         {
             // The list position becomes DisplayIndex, starting at 0. Setting DisplayIndex shifts
-            // the other columns, so assignments run from first row to last.
+            // the other columns, so assignments run from first row to last. Mono's setter does not
+            // shift them, so there each column in turn is sent past the last slot instead.
             for (int i = 0; i < this.dtColuna.Rows.Count; i++)
             {
                 foreach (DataGridViewColumn coluna in gridConsulta.Columns)
                 {
                     if (this.dtColuna.Rows[i]["nmColuna"].ToString() == coluna.Name)
                     {
-                        coluna.DisplayIndex = i;
+                        coluna.DisplayIndex = Type.GetType("Mono.Runtime") != null ? gridConsulta.Columns.Count : i;
                     }
                 }
             }

@@ -1312,12 +1312,12 @@ namespace _ixvivex.Dominus
                         {
                             if (ctr2 is RadioButton)
                             {
-                                if (((RadioButton)ctr2).Checked == true && ((RadioButton)ctr2).Text.Contains("SIM"))
+                                if (((RadioButton)ctr2).Checked == true && ((RadioButton)ctr2).Name.Contains("FiltroSim"))
                                 {
                                     filtro += ctrl.Tag.ToString() + ":1" + "|";
                                     break;
                                 }
-                                else if (((RadioButton)ctr2).Checked == true && ((RadioButton)ctr2).Text.Contains("NAO"))
+                                else if (((RadioButton)ctr2).Checked == true && ((RadioButton)ctr2).Name.Contains("FiltroNao"))
                                 {
                                     filtro += ctrl.Tag.ToString() + ":0" + "|";
                                     break;
@@ -1599,7 +1599,7 @@ namespace _ixvivex.Dominus
                                     }
                                 }
 
-                                DtDatabase.DefaultView.RowFilter = "nm_exibicao = '" + tableName + "'";
+                                DtDatabase.DefaultView.RowFilter = "nm_tabela = '" + tableName + "'";
                                 DataRow row = dtTabela.NewRow();
 
                                 for (int m = 0; m < nmCamp.Length - 1; m++)
