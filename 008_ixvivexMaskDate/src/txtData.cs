@@ -27,20 +27,20 @@ namespace _ixvivex.MaskDate
         /// </summary>
         public override string Text
         {
-            get { return this.mskData.Text; }
+            get { return this.mskTexto.Text; }
             set
             {
                 DateTime data;
                 if (value != null && value.Length > 10 && DateTime.TryParse(value, out data))
                     value = data.ToString("dd/MM/yyyy");
-                this.mskData.Text = value;
+                this.mskTexto.Text = value;
             }
         }
 
         public bool ReadOnly
         {
-            get { return this.mskData.ReadOnly; }
-            set { this.mskData.ReadOnly = value; }
+            get { return this.mskTexto.ReadOnly; }
+            set { this.mskTexto.ReadOnly = value; }
         }
 
         public bool ValidaFeriado
@@ -55,13 +55,22 @@ namespace _ixvivex.MaskDate
             set { this.visibleCalendar = value; }
         }
 
-        public override System.Drawing.Color ForeColor
+        /// <summary>
+        /// The masked box takes every colour but Transparent, which only the control itself
+        /// supports.
+        /// </summary>
+        public override System.Drawing.Color BackColor
         {
-            get { return this.mskData.ForeColor; }
-            set { this.mskData.ForeColor = value; }
+            get { return base.BackColor; }
+            set
+            {
+                base.BackColor = value;
+                if (value != System.Drawing.Color.Transparent)
+                    this.mskTexto.BackColor = value;
+            }
         }
 
-        private void mskData_TextChanged(object sender, EventArgs e)
+        private void mskTexto_TextChanged(object sender, EventArgs e)
         {
             if (this.TextChanged != null)
                 this.TextChanged(this, e);
@@ -70,7 +79,7 @@ namespace _ixvivex.MaskDate
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
-            this.mskData.Focus();
+            this.mskTexto.Focus();
         }
     }
 }
