@@ -35,7 +35,7 @@ namespace Report.Tests
         [Fact]
         public void TemplateComTabelaRegistradaPreencheUmaLinhaPorRegistro()
         {
-            Relatorio rel = new Relatorio("relTeste.frx");
+            Relatorio rel = new Relatorio("relMovimento.frx");
             rel.RegistrarDados(Movimentos());
 
             string saida = Preparar(rel);
@@ -52,7 +52,7 @@ namespace Report.Tests
             DataTable itens = ds.Tables.Add("itens");
             itens.Columns.Add("ds_item");
             itens.Rows.Add("Papel A4");
-            Relatorio rel = new Relatorio("relTeste.frx");
+            Relatorio rel = new Relatorio("relMovimento.frx");
             rel.RegistrarDados(ds);
 
             string saida = Preparar(rel);
@@ -60,7 +60,7 @@ namespace Report.Tests
             Assert.Contains("Item: Papel A4", saida);
 
             itens.Rows.Clear();
-            rel = new Relatorio("relTeste.frx");
+            rel = new Relatorio("relMovimento.frx");
             rel.RegistrarDados(ds);
 
             Assert.Equal("relSemMovimento.frx", rel.NomeRelatorio);
@@ -77,7 +77,7 @@ namespace Report.Tests
                 bmp.Save(ms, ImageFormat.Png);
                 png = ms.ToArray();
             }
-            Relatorio rel = new Relatorio("relTeste.frx");
+            Relatorio rel = new Relatorio("relMovimento.frx");
             rel.RegistrarDados(Movimentos());
             Hashtable parametros = new Hashtable();
             parametros["@Titulo"] = "Listagem de Movimentos";
@@ -136,7 +136,7 @@ namespace Report.Tests
         [Fact]
         public void ShowEmitidoEmFalseApagaACelula()
         {
-            Relatorio rel = new Relatorio("relTeste.frx");
+            Relatorio rel = new Relatorio("relMovimento.frx");
             rel.RegistrarDados(Movimentos());
             Assert.Contains("Emitido em: ", Preparar(rel));
 
@@ -146,12 +146,34 @@ namespace Report.Tests
         }
 
         [Fact]
+        public void GetSourceChamaAProcedureDoNomeDoRelatorio()
+        {
+            SqlServerTeste.Iniciar();
+            Hashtable chaves = new Hashtable { { "nr_ano", 2020 } };
+
+            DataSet ds = Relatorio.getSource(chaves, "relMovimento.frx");
+            DataTable dt = Relatorio.getSourceTable(chaves, "relMovimento.frx");
+            DataSet varios = Relatorio.getSource(chaves, new[] { "relMovimento.frx", "relMovimentoItem.frx" });
+
+            Assert.Equal(new object[] { "João da Silva", "Maria Souza" }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => r["nm_credor"]));
+            Assert.Equal(2, dt.Rows.Count);
+            Relatorio rel = new Relatorio("relMovimento.frx");
+            rel.RegistrarDados(varios);
+            string saida = Preparar(rel);
+            Assert.Contains("João da Silva  1.234,50  31/12/2020", saida);
+            Assert.Contains("Item: Papel A4", saida);
+            Assert.DoesNotContain("Toner", saida);
+            Exception ex = Assert.Throws<Exception>(() => Relatorio.getSourceTable(chaves, "relInexistente.frx"));
+            Assert.Contains("pr_Inexistente", ex.Message);
+        }
+
+        [Fact]
         public void ViewerRecusaSemRelatorioEMostraUm()
         {
             Exception ex = Assert.Throws<Exception>(() => new Viewer().Show());
             Assert.Equal("Adicione pelo menos um relatório ao Viewer!", ex.Message);
 
-            Relatorio rel = new Relatorio("relTeste.frx");
+            Relatorio rel = new Relatorio("relMovimento.frx");
             rel.RegistrarDados(Movimentos());
             rel.AddParametro(new Hashtable { { "@Titulo", "Movimentos" } });
             Viewer viewer = new Viewer();
