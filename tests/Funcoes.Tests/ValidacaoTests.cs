@@ -22,5 +22,19 @@ namespace Funcoes.Tests
             Assert.False(clsValidacao._ixvivexValidaCNPJ("11.222.333/0001-80"));
             Assert.False(clsValidacao._ixvivexValidaCNPJ("00.000.000/0000-00"));
         }
+
+        [Fact]
+        public void InscricaoEstadualPorRegraDeEstado()
+        {
+            Assert.True(clsValidacao._ixvivexValidaInscricao("SP", "110.042.490.114"));
+            Assert.False(clsValidacao._ixvivexValidaInscricao("SP", "110.042.490.115"));
+            Assert.True(clsValidacao._ixvivexValidaInscricao("sc", "251.040.852"));
+            Assert.True(clsValidacao._ixvivexValidaInscricao("RR", "24006628-1"));
+            Assert.True(clsValidacao._ixvivexValidaInscricao("DF", "07.300001.001-09"));
+            Assert.True(clsValidacao._ixvivexValidaInscricao("GO", "10.987.654-7"));
+            Assert.False(clsValidacao._ixvivexValidaInscricao("DF", "08.300001.001-09"));
+            Assert.False(clsValidacao._ixvivexValidaInscricao("SC", "251"));
+            Assert.False(clsValidacao._ixvivexValidaInscricao("PI", "19.301.656-7"));
+        }
     }
 }
