@@ -103,7 +103,6 @@ namespace FastReport
     public class ReportTitleBand : BandBase { }
     public class PageHeaderBand : BandBase { }
     public class PageFooterBand : BandBase { }
-    public class ReportSummaryBand : BandBase { }
     public class ChildBand : BandBase { }
 
     public class DataBand : BandBase

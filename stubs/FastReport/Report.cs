@@ -183,7 +183,7 @@ namespace FastReport
         }
 
         /// <summary>Replaces each [expression] of the text by its value.</summary>
-        internal string Calcular(string texto)
+        private string Calcular(string texto)
         {
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < texto.Length; i++)
