@@ -97,7 +97,7 @@ namespace Licitari {
                 ZipFile zip = new ZipFile(_ixvivex.Util.Funcoes.getPathByAssembly() + "Storage.licitari");
 
                 // The entry name must match the one Save writes.
-                zip.Extract("StorageFile.licitari", msXml);
+                zip["StorageFile.licitari"].Extract(msXml);
                 zip.Dispose();
                 // ToArray below still works after the stream is closed.
                 msXml.Close();
@@ -315,7 +315,7 @@ namespace Licitari {
                 xtw.Close();
                 MemoryStream msData = new MemoryStream(System.Text.Encoding.GetEncoding("iso-8859-1").GetBytes(xml));
                 ZipFile zip = new ZipFile();
-                zip.AddFileStream("StorageFile.licitari", null, msData);
+                zip.AddEntry("StorageFile.licitari", msData);
                 zip.Save(_ixvivex.Util.Funcoes.getPathByAssembly() + "Storage.licitari");
                 msData.Close();
             }catch (Exception ex) {
@@ -362,7 +362,7 @@ namespace Licitari {
                 xtw.Close();
                 MemoryStream msData = new MemoryStream(System.Text.Encoding.GetEncoding("iso-8859-1").GetBytes(xml));
                 ZipFile zip = new ZipFile();
-                zip.AddFileStream("CredenciamentoFile.licitari", null, msData);
+                zip.AddEntry("CredenciamentoFile.licitari", msData);
                 zip.Save(pathFile);
                 msData.Close();
             }catch (Exception ex) {
@@ -394,7 +394,7 @@ namespace Licitari {
             dtPrint.Columns.Add("sq_produto");
             dtPrint.Columns.Add("nm_produto");
             dtPrint.Columns.Add("ds_marca");
-            dtPrint.Columns.Add("nu_ordem");
+            dtPrint.Columns.Add("nu_ordem", typeof(Int32));
             dtPrint.Columns.Add("sg_unidade");
             dtPrint.Columns.Add("qt_itemLicitacao", typeof(Double));
             dtPrint.Columns.Add("vl_unitario", typeof(Double));
@@ -446,7 +446,6 @@ namespace Licitari {
             // Null or zero prices fail this comparison, so unpriced items never reach the
             // printout.
             dtPrint.DefaultView.RowFilter = "vl_unitario > 0";
-            // nu_ordem is a string column, so ordering is textual: "10" sorts before "9".
             dtPrint.DefaultView.Sort = "nu_ordem asc";
 
             return dtPrint.DefaultView.ToTable();
