@@ -40,7 +40,7 @@ public static class Entrada
             new XAttribute("key", c.Key), new XAttribute("value", c.Key == "VersaoAtual" ? c.Value : cripto._ixvivexCriptografa(c.Value))))));
         if (extra != null)
         {
-            config.Add(extra.Elements());
+            config.AddFirst(extra.Elements());
         }
         config.Save(Config);
 
@@ -48,7 +48,12 @@ public static class Entrada
         try
         {
             dominio.ExecuteAssembly(exe);
-            dominio.DoCallBack(corpo);
+            Executor executor = (Executor)dominio.CreateInstanceAndUnwrap(typeof(Executor).Assembly.FullName, typeof(Executor).FullName);
+            string erro = executor.Executar(corpo);
+            if (erro != null)
+            {
+                throw new Xunit.Sdk.XunitException(erro);
+            }
         }
         finally
         {
@@ -60,5 +65,25 @@ public static class Entrada
     {
         return new Dictionary<string, string> { { "NuCpf", nuCpf }, { "SgFormulario", "frmNotaFiscal" }, { "EmpresaSistema", "1" },
             { "SqSistema", "1" }, { "SqGrupoEmpresa", "1" }, { "NuCnpj", "12345678000195" }, { "VersaoAtual", "10" } };
+    }
+}
+
+/// <summary>
+/// Runs the body inside the new domain and brings back its failure as text (xunit's assertion exceptions do not
+/// cross domains).
+/// </summary>
+public class Executor : MarshalByRefObject
+{
+    public string Executar(CrossAppDomainDelegate corpo)
+    {
+        try
+        {
+            corpo();
+            return null;
+        }
+        catch (Exception e)
+        {
+            return e.ToString();
+        }
     }
 }
