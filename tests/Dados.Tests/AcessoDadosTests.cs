@@ -69,5 +69,81 @@ namespace Dados.Tests
             dados.Parametros.Clear();
             Assert.Equal(3, dados._ixvivexGetDataTable("dbo.pr_Produto").Rows.Count);
         }
+
+        [Fact]
+        public void DataSetComVariosResultados()
+        {
+            clsAcessoDados dados = new clsAcessoDados();
+            dados._ixvivexAddParametro("@sq_sistema", SqlDbType.Int, 1);
+            dados._ixvivexAddParametro("@nu_cpf", SqlDbType.VarChar, "52998224725");
+            dados._ixvivexAddParametro("@sq_grupoEmpresa", SqlDbType.Int, 1);
+            dados._ixvivexAddParametro("@nu_cnpj", SqlDbType.VarChar, "12345678000195");
+            DataSet ds = dados._ixvivexGetDataSet("alriria_Dominus.dbo.pd_ObterTimerRelease");
+            Assert.Equal(5, ds.Tables.Count);
+            Assert.Equal(12, ds.Tables[0].Rows[0]["nr_versao"]);
+            Assert.Equal(false, ds.Tables[0].Rows[0]["fl_versaoCritica"]);
+            Assert.Equal(DBNull.Value, ds.Tables[1].Rows[0]["dt_desativacao"]);
+            Assert.Equal("Maria da Silva", ds.Tables[3].Rows[0]["nm_usuario"]);
+            Assert.Equal(true, ds.Tables[4].Rows[0]["valida"]);
+        }
+
+        [Fact]
+        public void SaidaERetornoLidosDepoisDaChamada()
+        {
+            clsAcessoDados dados = new clsAcessoDados();
+            dados._ixvivexAddParametro("@sg_formulario", SqlDbType.VarChar, "frmBem");
+            dados._ixvivexAddParametro("ReturnValue", SqlDbType.Int, ParameterDirection.ReturnValue);
+            dados._ixvivexExecProcedure("[alriria_Dominus].dbo.pd_ConsSistema_formulario");
+            Assert.Equal(3, dados.Parametros["ReturnValue"].Value);
+            Assert.Equal(-1, dados.LinhasAfetadas);
+
+            int sqLog = InserirLog(dados);
+            Assert.True(sqLog > 3);
+            Assert.Equal(1, dados.LinhasAfetadas);
+            Assert.Equal(1, ContarLogs(sqLog));
+        }
+
+        [Fact]
+        public void TransacaoConfirmadaOuDesfeitaAoFechar()
+        {
+            clsAcessoDados confirmada = new clsAcessoDados(clsAcessoDados.Conexao.Padrao);
+            confirmada.IniciarTransacao();
+            int sqConfirmado = InserirLog(confirmada);
+            confirmada.FinalizarTransacao();
+            confirmada.FecharConexao();
+            Assert.Equal(1, ContarLogs(sqConfirmado));
+
+            // Every command joins the open transaction, reads too; closing without FinalizarTransacao undoes it.
+            clsAcessoDados aberta = new clsAcessoDados(clsAcessoDados.Conexao.Padrao);
+            aberta.IniciarTransacao();
+            int sqDesfeito = InserirLog(aberta);
+            aberta.Parametros.Clear();
+            aberta._ixvivexAddParametro("@sq_log", SqlDbType.Int, sqDesfeito);
+            Assert.Equal(1, aberta._ixvivexGetDataTable("dbo.pr_log").Rows.Count);
+            aberta.FecharConexao();
+            Assert.Equal(0, ContarLogs(sqDesfeito));
+            Assert.Equal(1, ContarLogs(sqConfirmado));
+        }
+
+        private static int InserirLog(clsAcessoDados dados)
+        {
+            dados.Parametros.Clear();
+            dados._ixvivexAddParametro("@sq_log", SqlDbType.Int, ParameterDirection.Output);
+            dados.Parametros["@sq_log"].Size = 4;
+            dados._ixvivexAddParametro("@nu_cnpj", SqlDbType.VarChar, "12345678000195");
+            dados._ixvivexAddParametro("@tp_log", SqlDbType.Char, 'I');
+            dados._ixvivexAddParametro("@sq_sistema", SqlDbType.Int, 3);
+            dados._ixvivexAddParametro("@nu_cpf", SqlDbType.VarChar, "52998224725");
+            dados._ixvivexAddParametro("@sq_grupoempresa", SqlDbType.Int, 1);
+            dados._ixvivexExecProcedure("[alriria_Dominus].dbo.pd_InserirLog");
+            return (int)dados.Parametros["@sq_log"].Value;
+        }
+
+        private static int ContarLogs(int sqLog)
+        {
+            clsAcessoDados dados = new clsAcessoDados();
+            dados._ixvivexAddParametro("@sq_log", SqlDbType.Int, sqLog);
+            return dados._ixvivexGetDataTable("dbo.pr_log").Rows.Count;
+        }
     }
 }
