@@ -32,9 +32,10 @@ public class CoreLogTests
         nota.ItensNota.Columns.Add("sq_nota", typeof(int));
         nota.ItensNota.Columns.Add("sq_item", typeof(int));
         nota.ItensNota.Columns.Add("ds_item");
+        nota.ItensNota.Columns.Add("tp_item");
         nota.ItensNota.Columns.Add("vl_item", typeof(decimal));
-        nota.ItensNota.Rows.Add(null, 0, 1, "Caneta", 3.5m);
-        nota.ItensNota.Rows.Add(null, 0, 2, "Caderno", 10m);
+        nota.ItensNota.Rows.Add(null, 0, 1, "Caneta", "P", 3.5m);
+        nota.ItensNota.Rows.Add(null, 0, 2, "Revisão", "S", 10m);
 
         Log log = new Log(nota);
         log.Assincrono = false;
@@ -55,7 +56,7 @@ public class CoreLogTests
         DataRow[] filhos = dados.Select("fl_filho = '1'");
         Assert.Single(pai);
         Assert.Equal("nu_cnpj:12345678000195|sq_nota:77|dt_emissao:05/03/2026 00:00:00|vl_total:13,5|fl_cancelada:False|tp_nota:S|", pai[0]["ds_valorCampos"]);
-        Assert.Equal(new[] { "sq_item:1|ds_item:Caneta|vl_item:3,5|", "sq_item:2|ds_item:Caderno|vl_item:10|" }, filhos.Select(r => r["ds_valorCampos"].ToString()));
+        Assert.Equal(new[] { "sq_item:1|ds_item:Caneta|tp_item:P|vl_item:3,5|", "sq_item:2|ds_item:Revisão|tp_item:S|vl_item:10|" }, filhos.Select(r => r["ds_valorCampos"].ToString()));
         Assert.Equal("Itens da Nota", filhos[0]["nm_exibicao"]);
     }
 
@@ -67,6 +68,9 @@ public class CoreLogTests
         Assert.Equal(new[] { 2 }, Logs(Log.ConsultarLog(1, "Todas", "12345678000195", "T", "", "", "01/03/2026", "31/03/2026", "", "fl_cancelada:True|")));
         Assert.Equal(new[] { 1 }, Logs(Log.ConsultarLog(1, "Nota_Fiscal", "12345678000195", "I", "52998224725", "05/03/2026", "", "", "", "tp_nota:E|")));
         Assert.Equal(new[] { 3 }, Logs(Log.ConsultarLog(1, "Todas", "12345678000195", "E", "", "", "", "", "sq_empenho:42|", "")));
+        // Key flags come as 1/0 and are stored as True/False.
+        Assert.Equal(new[] { 4 }, Logs(Log.ConsultarLog(1, "Empenho", "12345678000195", "T", "", "", "", "", "fl_anulado:1|", "")));
+        Assert.Equal(new[] { 4 }, Logs(Log.ConsultarLog(1, "Empenho", "12345678000195", "T", "", "", "", "", "", "nm_credor:%papelaria%|")));
         Assert.Equal(new[] { 1, 2 }, Logs(Log.ConsultarLog(1, "Todas", "12345678000195", "T", "", "", "", "", "", "dt_emissao:05/03/2026|")));
         Assert.Empty(Logs(Log.ConsultarLog(1, "Todas", "12345678000195", "T", "", "", "06/03/2026", "09/03/2026", "", "")));
         Assert.Empty(Logs(Log.ConsultarLog(1, "Todas", "23456789000110", "T", "", "", "", "", "", "")));
@@ -80,13 +84,13 @@ public class CoreLogTests
         Assert.Equal("sq_nota|dt_emissao|fl_cancelada|tp_nota|", tipo["ds_pesquisa"]);
         Assert.Equal("E:Entrada|S:Saída|", tipo["ds_tipo"]);
         Assert.False((bool)tipo["fl_operacao"]);
-        Assert.Equal(14, objetos.Rows.Count);
+        Assert.Equal(16, objetos.Rows.Count);
         Assert.Equal(0, Log.getObjetos(1, "alriria_Patrimonio").Rows.Count);
-        Assert.Equal(3, Log.getObjetos("1", "alriria_Contabil", "Itens_Nota").Rows.Count);
+        Assert.Equal(4, Log.getObjetos("1", "alriria_Contabil", "Itens_Nota").Rows.Count);
 
         // The entry of a deletion holds its key values only.
         DataTable exclusao = Log.ConsultarDadosLog(1, "Empenho", "12345678000195", 3);
-        Assert.Equal("nu_cnpj:12345678000195|dt_ano:2026|sq_empenho:42|", exclusao.Rows[0]["ds_valorCampos"]);
+        Assert.Equal("nu_cnpj:12345678000195|dt_ano:2026|fl_anulado:False|sq_empenho:42|", exclusao.Rows[0]["ds_valorCampos"]);
     }
 
     private static int[] Logs(DataTable dt)
