@@ -43,7 +43,6 @@ namespace DevComponents.DotNetBar.SuperGrid
             gvGrade.CellMouseMove += gvGrade_CellMouseMove;
             gvGrade.CellMouseLeave += gvGrade_CellMouseLeave;
             gvGrade.CellValueChanged += gvGrade_CellValueChanged;
-            gvGrade.CellParsing += gvGrade_CellParsing;
             gvGrade.DataError += gvGrade_DataError;
             Controls.Add(gvGrade);
             primaryGrid = new GridPanel(gvGrade);
@@ -101,25 +100,20 @@ namespace DevComponents.DotNetBar.SuperGrid
         }
 
         /// <summary>
-        /// O editor de double lê no formato da cultura corrente; vazio vale 0.
+        /// Texto que não é número desfaz a edição; na coluna de double o vazio vale 0.
         /// </summary>
-        private void gvGrade_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
-        {
-            if (primaryGrid.Columns[e.ColumnIndex].EditorType != typeof(GridDoubleInputEditControl))
-                return;
-            string texto = Convert.ToString(e.Value).Trim();
-            double valor = 0;
-            if (texto.Length == 0 || double.TryParse(texto, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out valor))
-            {
-                e.Value = valor;
-                e.ParsingApplied = true;
-            }
-        }
-
         private void gvGrade_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
+            bool vazio = primaryGrid.Columns[e.ColumnIndex].EditorType == typeof(GridDoubleInputEditControl) &&
+                gvGrade.EditingControl != null && gvGrade.EditingControl.Text.Trim() == "";
             gvGrade.CancelEdit();
+            if (vazio)
+            {
+                int linha = e.RowIndex;
+                int coluna = e.ColumnIndex;
+                BeginInvoke((MethodInvoker)delegate { gvGrade[coluna, linha].Value = 0d; });
+            }
         }
     }
 }
