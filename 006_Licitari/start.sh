@@ -3,10 +3,10 @@
 # port of the WSLicitariSoap endpoint in Licitari.exe.config; builds first if needed, stops the stand-in
 # once the program has closed (a program restarted by Application.Restart included).
 set -e
-cd "$(dirname "$0")/.."
 if [ -z "$DISPLAY" ]; then
     exec xvfb-run -a bash "$0" "$@"
 fi
+cd "$(dirname "$0")/.."
 export LANG=pt_BR.UTF-8 MONO_IOMAP=all
 bin=006_Licitari/src/bin/Debug/net48
 servicos=stubs/Servicos/bin/Debug/net48
