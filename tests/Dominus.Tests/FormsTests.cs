@@ -13,11 +13,6 @@ namespace Dominus.Tests
 {
     public class FormsTests
     {
-        public FormsTests()
-        {
-            SqlServerTeste.Iniciar();
-        }
-
         [Fact]
         public void ExclusaoMultiplaExcluiAsLinhasMarcadas()
         {
