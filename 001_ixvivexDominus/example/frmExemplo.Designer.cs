@@ -33,6 +33,9 @@ namespace _ixvivex.Dominus.Exemplo
             this.pBotoes = new System.Windows.Forms.FlowLayoutPanel();
             this.btnGravarLog = new System.Windows.Forms.Button();
             this.btnLog = new System.Windows.Forms.Button();
+            this.btnProdutos = new System.Windows.Forms.Button();
+            this.btnAtualizacao = new System.Windows.Forms.Button();
+            this.btnAtualizacaoCritica = new System.Windows.Forms.Button();
             this.pInfo.SuspendLayout();
             this.pBotoes.SuspendLayout();
             this.SuspendLayout();
@@ -62,6 +65,9 @@ namespace _ixvivex.Dominus.Exemplo
             // 
             this.pBotoes.Controls.Add(this.btnGravarLog);
             this.pBotoes.Controls.Add(this.btnLog);
+            this.pBotoes.Controls.Add(this.btnProdutos);
+            this.pBotoes.Controls.Add(this.btnAtualizacao);
+            this.pBotoes.Controls.Add(this.btnAtualizacaoCritica);
             this.pBotoes.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pBotoes.Location = new System.Drawing.Point(0, 530);
             this.pBotoes.Name = "pBotoes";
@@ -85,6 +91,33 @@ namespace _ixvivex.Dominus.Exemplo
             this.btnLog.Text = "Log do Sistema";
             this.btnLog.UseVisualStyleBackColor = true;
             this.btnLog.Click += new System.EventHandler(this.btnLog_Click);
+            // 
+            // btnProdutos
+            // 
+            this.btnProdutos.Name = "btnProdutos";
+            this.btnProdutos.Size = new System.Drawing.Size(100, 25);
+            this.btnProdutos.TabIndex = 2;
+            this.btnProdutos.Text = "Produtos";
+            this.btnProdutos.UseVisualStyleBackColor = true;
+            this.btnProdutos.Click += new System.EventHandler(this.btnProdutos_Click);
+            // 
+            // btnAtualizacao
+            // 
+            this.btnAtualizacao.Name = "btnAtualizacao";
+            this.btnAtualizacao.Size = new System.Drawing.Size(100, 25);
+            this.btnAtualizacao.TabIndex = 3;
+            this.btnAtualizacao.Text = "Atualização";
+            this.btnAtualizacao.UseVisualStyleBackColor = true;
+            this.btnAtualizacao.Click += new System.EventHandler(this.btnAtualizacao_Click);
+            // 
+            // btnAtualizacaoCritica
+            // 
+            this.btnAtualizacaoCritica.Name = "btnAtualizacaoCritica";
+            this.btnAtualizacaoCritica.Size = new System.Drawing.Size(130, 25);
+            this.btnAtualizacaoCritica.TabIndex = 4;
+            this.btnAtualizacaoCritica.Text = "Atualização Crítica";
+            this.btnAtualizacaoCritica.UseVisualStyleBackColor = true;
+            this.btnAtualizacaoCritica.Click += new System.EventHandler(this.btnAtualizacaoCritica_Click);
             // 
             // frmExemplo
             // 
@@ -111,5 +144,8 @@ namespace _ixvivex.Dominus.Exemplo
         private System.Windows.Forms.FlowLayoutPanel pBotoes;
         private System.Windows.Forms.Button btnGravarLog;
         private System.Windows.Forms.Button btnLog;
+        private System.Windows.Forms.Button btnProdutos;
+        private System.Windows.Forms.Button btnAtualizacao;
+        private System.Windows.Forms.Button btnAtualizacaoCritica;
     }
 }
