@@ -11,11 +11,12 @@ using _ixvivex.Funcoes;
 /// AppConfiguracao opens the entry assembly's .config. Under xunit.console (Mono) the test's AppDomain has no entry
 /// assembly (Assembly.GetEntryAssembly() is null), so code that reads it runs here in a new AppDomain whose entry
 /// assembly is an empty Entrada.exe: its config, Entrada.exe.config, holds the settings given, the six encrypted
-/// with clsCriptografia as the programs keep them.
+/// with clsCriptografia as the programs keep them. Both live in a folder of this test process, so runs side by side
+/// do not share the settings; frmLog also finds a copy of Entrada.exe beside the test dll (frmLog.cs:2121).
 /// </summary>
 public static class Entrada
 {
-    private static readonly string pasta = AppDomain.CurrentDomain.BaseDirectory;
+    private static readonly string pasta = Path.Combine(Path.GetTempPath(), "dominus-entrada-" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
     public static string Config
     {
@@ -27,6 +28,8 @@ public static class Entrada
         string exe = Path.Combine(pasta, "Entrada.exe");
         if (!File.Exists(exe))
         {
+            Directory.CreateDirectory(pasta);
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(pasta, true);
             AssemblyBuilder ab = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("Entrada"), AssemblyBuilderAccess.Save, pasta);
             TypeBuilder tb = ab.DefineDynamicModule("Entrada", "Entrada.exe").DefineType("Entrada", TypeAttributes.Public);
             MethodBuilder main = tb.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), Type.EmptyTypes);
@@ -34,6 +37,10 @@ public static class Entrada
             tb.CreateType();
             ab.SetEntryPoint(main);
             ab.Save("Entrada.exe");
+        }
+        if (!File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Entrada.exe")))
+        {
+            File.Copy(exe, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Entrada.exe"));
         }
         clsCriptografia cripto = new clsCriptografia();
         XElement config = new XElement("configuration", new XElement("appSettings", configuracao.Select(c => new XElement("add",
@@ -44,7 +51,7 @@ public static class Entrada
         }
         config.Save(Config);
 
-        AppDomain dominio = AppDomain.CreateDomain("Entrada", null, new AppDomainSetup { ApplicationBase = pasta, ConfigurationFile = Config });
+        AppDomain dominio = AppDomain.CreateDomain("Entrada", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Config });
         try
         {
             dominio.ExecuteAssembly(exe);
