@@ -228,7 +228,7 @@ namespace _ixvivex.Dominus
         {
             // Runs on a worker thread, so it must not touch controls. Its result reaches
             // RunWorkerCompleted through e.Result.
-            e.Result = _ixvivex.Funcoes.Log.getObjetos(sqSistema, dsDatabase);
+            e.Result = Log.getObjetos(sqSistema, dsDatabase);
         }
 
         /// <summary>
@@ -1130,7 +1130,7 @@ namespace _ixvivex.Dominus
                     string dtFim = _ixvivex.Util.Funcoes.RetiraMascara(((MaskDate.txtData)this.Controls.Find("dt_logFim&5Filtro", true)[0]).Text).Equals("") ? "" : ((MaskDate.txtData)this.Controls.Find("dt_logFim&5Filtro", true)[0]).Text;
                     dt_log = _ixvivex.Util.Funcoes.RetiraMascara(dt_log).Equals("") ? "" : dt_log;
 
-                    DtLog = _ixvivex.Funcoes.Log.ConsultarLog(sqSistema, lblOperacao.Tag.ToString(), NuCnpj, cbbTipoLog.SelectedItem.ToString().Substring(0, 1), nu_cpf.Text, dt_log, dtInicio, dtFim, GetFiltroChave(), GetFiltroBusca());
+                    DtLog = Log.ConsultarLog(sqSistema, lblOperacao.Tag.ToString(), NuCnpj, cbbTipoLog.SelectedItem.ToString().Substring(0, 1), nu_cpf.Text, dt_log, dtInicio, dtFim, GetFiltroChave(), GetFiltroBusca());
                     gridConsultaLog.DataSource = DtLog;
                     lblNumRegistros.Text = "Registros: " + (DtLog != null ? DtLog.Rows.Count.ToString() : "0");
                 }
@@ -1677,7 +1677,7 @@ namespace _ixvivex.Dominus
         private void GetCamposLogadosPai(int sqLog, DateTime data, string usuario, string tipo, Panel panel, string tabela, string exibicao)
         {
             // DtDadosLog is shared with GetCamposLogadosFilho, which reads the table loaded here.
-            DtDadosLog = _ixvivex.Funcoes.Log.ConsultarDadosLog(sqSistema, tabela, NuCnpj, sqLog);
+            DtDadosLog = Log.ConsultarDadosLog(sqSistema, tabela, NuCnpj, sqLog);
 
             if (DtDadosLog != null && DtDadosLog.Rows.Count > 0)
             {
