@@ -11,6 +11,6 @@ set +e
 xvfb-run -a mono "$runner" $dlls -parallel none -noshadow | tee /tmp/ixvivex-tests.log
 rc=${PIPESTATUS[0]}
 set -e
-awk '/Total: [0-9]+, Errors/ && !/GRAND/ { gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
+awk '/Total: *[0-9]+, Errors/ && !/GRAND/ { gsub(/,/, ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
      END { printf "%d passed, %d failed, %d skipped\n", t - f - e - s, f + e, s }' /tmp/ixvivex-tests.log
 exit $rc
