@@ -274,7 +274,7 @@ namespace Licitari
 
         private void tsbExcluir_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Excluir \"" + tvPropostas.SelectedNode.Text + "\" e todas as propostas dentro dele?", "Excluir",
+            if (MessageBox.Show("Deseja excluir \"" + tvPropostas.SelectedNode.Text + "\"?", "Excluir",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 excluir(tvPropostas.SelectedNode);

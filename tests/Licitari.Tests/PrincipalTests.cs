@@ -69,10 +69,17 @@ namespace Licitari.Tests
             return (ucProposta)Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Controls[0];
         }
 
-        private static void Digitar(ucProposta uc, int linha, string coluna, object valor)
+        /// <summary>
+        /// Digita o texto na célula e tecla Enter, que grava e desce uma linha.
+        /// </summary>
+        private static void Digitar(ucProposta uc, int linha, string coluna, string texto)
         {
-            GridPanel grid = Ambiente.Controle<SuperGridControl>(uc, "superGridControl").PrimaryGrid;
-            grid.GetCell(linha, grid.Columns[coluna].ColumnIndex).Value = valor;
+            DataGridView gvGrade = (DataGridView)Ambiente.Controle<SuperGridControl>(uc, "superGridControl").Controls[0];
+            gvGrade.Focus();
+            gvGrade.CurrentCell = gvGrade[coluna, linha];
+            gvGrade.BeginEdit(true);
+            gvGrade.EditingControl.Text = texto;
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gvGrade.EditingControl, new object[] { Keys.Enter });
         }
 
         private static DataRow ItemProposta(string nmProposta, string sqProduto)
@@ -127,7 +134,7 @@ namespace Licitari.Tests
                     NovaProposta(frm, 0, "Proposta A");
                     ucProposta uc = Proposta(frm);
 
-                    Digitar(uc, 0, "vl_itemProposta", 2.5);
+                    Digitar(uc, 0, "vl_itemProposta", "2,5");
                     Digitar(uc, 0, "ds_marca", "Chamex");
                     Assert.Equal(2.5, ItemProposta("Proposta A", "101")["vl_unitario"]);
                     Assert.Equal("Chamex", ItemProposta("Proposta A", "101")["ds_marca"]);
@@ -136,7 +143,7 @@ namespace Licitari.Tests
                     Assert.Contains("Cotados: 1", Ambiente.Controle<Label>(uc, "lblResumo").Text);
                     Assert.Equal("Proposta A *", Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Text);
 
-                    Digitar(uc, 1, "vl_itemProposta", -3.0);
+                    Digitar(uc, 1, "vl_itemProposta", "-3");
                     Assert.Equal(0.0, ItemProposta("Proposta A", "102")["vl_unitario"]);
                     Assert.Equal(0.0, uc.ItensLicitacao.Rows[1]["vl_itemProposta"]);
                     Assert.Contains("Cotados: 1", Ambiente.Controle<Label>(uc, "lblResumo").Text);
@@ -157,7 +164,7 @@ namespace Licitari.Tests
 
                     Ambiente.Controle<TextBox>(uc, "txtPesquisar").Text = "esferografica";
                     Assert.Equal(1, uc.ItensLicitacao.DefaultView.Count);
-                    Digitar(uc, 0, "vl_itemProposta", 1.2);
+                    Digitar(uc, 0, "vl_itemProposta", "1,2");
                     Assert.Equal(1.2, ItemProposta("Proposta A", "102")["vl_unitario"]);
                     Assert.Equal(0.0, ItemProposta("Proposta A", "101")["vl_unitario"]);
 
@@ -176,7 +183,7 @@ namespace Licitari.Tests
                 {
                     frm.Show();
                     NovaProposta(frm, 0, "Proposta A");
-                    Digitar(Proposta(frm), 2, "vl_itemProposta", 30.0);
+                    Digitar(Proposta(frm), 2, "vl_itemProposta", "30");
                     Assert.Equal(0.0, new Storage().ItensProposta.Select("sq_produto = '103'")[0]["vl_unitario"]);
 
                     Clicar(frm, "tsbSalvar");
@@ -233,7 +240,7 @@ namespace Licitari.Tests
                     frm.Show();
                     NovaProposta(frm, 1, "Proposta B");
                     NovaProposta(frm, 0, "Proposta A");
-                    Digitar(Proposta(frm), 0, "vl_itemProposta", 2.5);
+                    Digitar(Proposta(frm), 0, "vl_itemProposta", "2,5");
                     Executar(frm, "exportar", arquivo);
                 }
             });
@@ -263,9 +270,9 @@ namespace Licitari.Tests
                     frm.Show();
                     NovaProposta(frm, 0, "Proposta A");
                     ucProposta uc = Proposta(frm);
-                    Digitar(uc, 3, "vl_itemProposta", 4.0);
-                    Digitar(uc, 2, "vl_itemProposta", 30.0);
-                    Digitar(uc, 0, "vl_itemProposta", 2.5);
+                    Digitar(uc, 3, "vl_itemProposta", "4");
+                    Digitar(uc, 2, "vl_itemProposta", "30");
+                    Digitar(uc, 0, "vl_itemProposta", "2,5");
                     Clicar(frm, "tsbImprimir");
 
                     Form frmRelatorio = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "frmRelatorio");

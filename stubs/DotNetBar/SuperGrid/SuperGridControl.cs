@@ -94,6 +94,10 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         private void gvGrade_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // O DataGridView do Mono não volta o foco à grade antes de tirar o editor: o foco iria ao
+            // próximo controle (a pesquisa, que refiltra e revincula) no meio do Enter ou Tab.
+            if (gvGrade.EditingControl != null && gvGrade.EditingControl.ContainsFocus)
+                gvGrade.Focus();
             GridCell celula = getCelula(e.RowIndex, e.ColumnIndex);
             if (celula != null && e.RowIndex >= 0 && CellValueChanged != null)
                 CellValueChanged(this, new GridCellValueChangedEventArgs(celula));
