@@ -260,7 +260,7 @@ namespace Licitari
 
         private void tsbExportar_Click(object sender, EventArgs e)
         {
-            sfdExportar.FileName = tabPrincipal.SelectedTab.Text.TrimEnd(' ', '*') + ".licitari";
+            sfdExportar.FileName = tabPrincipal.SelectedTab.Name.Split('¬')[4] + ".licitari";
             if (sfdExportar.ShowDialog(this) == DialogResult.OK)
             {
                 exportar(sfdExportar.FileName);
@@ -293,7 +293,7 @@ namespace Licitari
 
         private void tvPropostas_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            tsbExcluir.Enabled = e.Node != null;
+            tsbExcluir.Enabled = true;
         }
 
         private void tvPropostas_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
