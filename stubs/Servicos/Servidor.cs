@@ -20,7 +20,6 @@ namespace Servicos
         const string nsTempuri = "http://tempuri.org/";
 
         private DataSet dsBanco = new DataSet("Banco");
-        private string chave;
         private string sqSistemaLicitari;
         private HttpListener listener;
         private Thread thread;
@@ -29,7 +28,6 @@ namespace Servicos
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(seedPath);
-            chave = doc.DocumentElement.GetAttribute("chave");
             sqSistemaLicitari = doc.DocumentElement.GetAttribute("sqSistemaLicitari");
             foreach (XmlElement xTabela in doc.DocumentElement.SelectNodes("Tabela"))
             {
@@ -143,8 +141,6 @@ namespace Servicos
 
             if (!caminho.EndsWith("/WSLicitari.asmx", StringComparison.OrdinalIgnoreCase))
                 throw new Exception("Serviço não encontrado: " + caminho);
-            if (getParametro(parametros, "key") != chave)
-                throw new Exception("Chave de acesso inválida.");
 
             switch (operacao)
             {

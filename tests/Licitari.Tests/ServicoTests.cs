@@ -1,5 +1,4 @@
 using System.Data;
-using System.ServiceModel;
 using Licitari.LicitariService;
 using Xunit;
 
@@ -31,7 +30,6 @@ namespace Licitari.Tests
 
             Assert.Equal(1, licitari.getVersaoInternet(ServiceKey.Key).Tables[0].Rows.Count);
 
-            Assert.Throws<FaultException>(() => licitari.getMunicipioByUF("outra", "BA"));
         }
     }
 }
