@@ -70,6 +70,7 @@ namespace _ixvivex.Dominus
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.Size = new System.Drawing.Size(323, 20);
             this.txtEmail.TabIndex = 3;
+            this.txtEmail.Tag = "E-mail";
             // 
             // label3
             // 
@@ -87,6 +88,7 @@ namespace _ixvivex.Dominus
             this.txtTelefone.Name = "txtTelefone";
             this.txtTelefone.Size = new System.Drawing.Size(120, 20);
             this.txtTelefone.TabIndex = 5;
+            this.txtTelefone.Tag = "Telefone";
             // 
             // btnSalvar
             // 

@@ -21,9 +21,8 @@ namespace _ixvivex.Dominus
         {
             try
             {
-                if (txtEmail.Text.Trim().Equals("") || _ixvivex.Util.Funcoes.RetiraMascara(txtTelefone.Text).Equals(""))
+                if (!_ixvivex.Util.Funcoes.CamposObrigatorios(this))
                 {
-                    MessageBox.Show("Informe o e-mail e o telefone.", "Dados do Usuário", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 usuario.DsEmail = txtEmail.Text;
