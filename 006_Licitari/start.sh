@@ -10,7 +10,7 @@ cd "$(dirname "$0")/.."
 export LANG=pt_BR.UTF-8 MONO_IOMAP=all
 bin=006_Licitari/src/bin/Debug/net48
 servicos=stubs/Servicos/bin/Debug/net48
-if [ ! -f $bin/Licitari.exe ] || [ -n "$(find 006_Licitari/src 004_ixvivexUtil/src 008_ixvivexMaskDate/src 002_ixvivexFuncoes/src stubs/DotNetBar stubs/WebBrowser -newer $bin/Licitari.exe -type f ! -path '*/bin/*' ! -path '*/obj/*' | head -1)" ]; then
+if [ ! -f $bin/Licitari.exe ] || [ -n "$(find 006_Licitari/src 003_ixvivexReport/src 004_ixvivexUtil/src 007_ixvivexDados/src 008_ixvivexMaskDate/src 002_ixvivexFuncoes/src stubs/DotNetBar stubs/FastReport stubs/WebBrowser -newer $bin/Licitari.exe -type f ! -path '*/bin/*' ! -path '*/obj/*' | head -1)" ]; then
     dotnet build 006_Licitari/src/Licitari.csproj -v q -nologo
 fi
 if [ ! -f $servicos/Servicos.exe ] || [ -n "$(find stubs/Servicos -newer $servicos/Servicos.exe -type f ! -path '*/bin/*' ! -path '*/obj/*' | head -1)" ]; then

@@ -128,7 +128,7 @@ namespace Licitari {
         /// <summary>
         /// Doubles single quotes for DataTable filter literals: d'Agua becomes d''Agua.
         /// </summary>
-        private static string EscapeFilter(string value) {
+        internal static string EscapeFilter(string value) {
             return value == null ? null : value.Replace("'", "''");
         }
 

@@ -285,7 +285,11 @@ namespace Licitari
         {
             using (frmWizard frm = new frmWizard(true))
             {
-                frm.ShowDialog(this);
+                // Finalizar grava o Storage inteiro, edições das abas abertas inclusive.
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    desmarcarAbas();
+                }
             }
             setFornecedor();
         }

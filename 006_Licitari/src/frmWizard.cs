@@ -509,7 +509,7 @@ namespace Licitari
         /// Makes user text literal inside a RowFilter LIKE: *, %, [ and ] are wrapped in brackets
         /// and ' is doubled. For example, "50% D'Ar" becomes "50[%] D''Ar". Null gives "".
         /// </summary>
-        private static string EscaparFiltroLike(string valor)
+        internal static string EscaparFiltroLike(string valor)
         {
             StringBuilder sb = new StringBuilder();
             foreach (char c in valor ?? "")
@@ -622,6 +622,7 @@ namespace Licitari
                         Storage.Instance.Fornecedor.Rows[i]["fl_eppMe"]              = chkEppME.Checked;
 
                         Storage.Instance.Save();
+                        this.DialogResult = DialogResult.OK;
                         break;
                     }
                 }

@@ -59,7 +59,7 @@ namespace Licitari
                     strFiltro.Append("and dt_ano = '" + dtItensLicitacao.Rows[i]["dt_ano"].ToString() + "' ");
                     strFiltro.Append("and sq_licitacao = '" + dtItensLicitacao.Rows[i]["sq_licitacao"].ToString() + "' ");
                     strFiltro.Append("and sq_produto = '" + dtItensLicitacao.Rows[i]["sq_produto"].ToString() + "' ");
-                    strFiltro.Append("and nm_proposta = '" + nmProposta + "' ");
+                    strFiltro.Append("and nm_proposta = '" + Storage.EscapeFilter(nmProposta) + "' ");
                     strFiltro.Append("and nu_cnpjCpfForneCredor = '" + frmPrincipal.nuCnpjCpfForneCredor + "' ");
                     strFiltro.Capacity = strFiltro.Length;
 
@@ -163,7 +163,7 @@ namespace Licitari
             strFiltro.Append("nu_cnpj = '" + nuCnpj + "' ");
             strFiltro.Append("and dt_ano = '" + dtAno + "' ");
             strFiltro.Append("and sq_licitacao = '" + sqLicitacao + "' ");
-            strFiltro.Append("and nm_proposta = '" + nmProposta + "' ");
+            strFiltro.Append("and nm_proposta = '" + Storage.EscapeFilter(nmProposta) + "' ");
             strFiltro.Append("and nu_cnpjCpfForneCredor = '" + frmPrincipal.nuCnpjCpfForneCredor + "' ");
             strFiltro.Capacity = strFiltro.Length;
             DataRow[] drItensProposta = Storage.Instance.ItensProposta.Select(strFiltro.ToString());
@@ -188,7 +188,7 @@ namespace Licitari
             strFiltro.Append("nu_cnpj = '" + nuCnpj + "' ");
             strFiltro.Append("and dt_ano = '" + dtAno + "' ");
             strFiltro.Append("and sq_licitacao = '" + sqLicitacao + "' ");
-            strFiltro.Append("and nm_proposta = '" + nmProposta + "' ");
+            strFiltro.Append("and nm_proposta = '" + Storage.EscapeFilter(nmProposta) + "' ");
             strFiltro.Append("and nu_cnpjCpfForneCredor = '" + frmPrincipal.nuCnpjCpfForneCredor + "' ");
             strFiltro.Capacity = strFiltro.Length;
             DataRow[] drItensProposta = Storage.Instance.ItensProposta.Select(strFiltro.ToString());
@@ -286,10 +286,10 @@ namespace Licitari
             // search.
             if (txtPesquisar.Text != "Pesquisar" && dtItensLicitacao.Rows.Count > 0)
             {
-                // Doubling single quotes keeps the typed text inside the quoted literal of the
-                // filter expression. When the text is cleared, the pattern becomes '%%', which
-                // matches every row with a non-null name or description.
-                string texto = txtPesquisar.Text.Replace("'", "''");
+                // The typed text is made literal inside the LIKE, as the wizard's city search does.
+                // When the text is cleared, the pattern becomes '%%', which matches every row with a
+                // non-null name or description.
+                string texto = frmWizard.EscaparFiltroLike(txtPesquisar.Text);
                      DataTableRowFilter.Filter(
                     "nm_produto like('%" + texto +
                     "%') or ds_produto like('%" + texto + "%')",

@@ -124,6 +124,35 @@ namespace Licitari.Tests
         }
 
         [Fact]
+        public void PropostaComApostrofoNoNome()
+        {
+            Ambiente.NaThreadUI(() =>
+            {
+                using (frmPrincipal frm = new frmPrincipal())
+                {
+                    frm.Show();
+                    Assert.Equal("", NovaProposta(frm, 0, "D'Agua"));
+                    Assert.Equal(Aba + "D'Agua", Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Name);
+                    Digitar(Proposta(frm), 0, "vl_itemProposta", "2,5");
+                    Clicar(frm, "tsbSalvar");
+                }
+                using (frmPrincipal frm = new frmPrincipal())
+                {
+                    frm.Show();
+                    TreeNode tnProposta = Ambiente.Controle<TreeView>(frm, "tvPropostas").Nodes[0].Nodes[0].Nodes[0];
+                    Executar(frm, "abrirProposta", tnProposta.Tag);
+                    ucProposta uc = Proposta(frm);
+                    Assert.Equal(2.5, uc.ItensLicitacao.Rows[0]["vl_itemProposta"]);
+                    Assert.Contains("Cotados: 1", Ambiente.Controle<Label>(uc, "lblResumo").Text);
+                    Assert.Contains("500,00", Ambiente.Controle<Label>(uc, "lblVlTotal").Text);
+
+                    Executar(frm, "excluir", tnProposta);
+                    Assert.Equal(0, new Storage().ItensProposta.Rows.Count);
+                }
+            });
+        }
+
+        [Fact]
         public void PrecoEMarcaChegamAoItensProposta()
         {
             Ambiente.NaThreadUI(() =>
@@ -168,6 +197,11 @@ namespace Licitari.Tests
                     Assert.Equal(1.2, ItemProposta("Proposta A", "102")["vl_unitario"]);
                     Assert.Equal(0.0, ItemProposta("Proposta A", "101")["vl_unitario"]);
 
+                    // O texto digitado vale literalmente, curingas e colchetes inclusive.
+                    Ambiente.Controle<TextBox>(uc, "txtPesquisar").Text = "[";
+                    Assert.Equal(0, uc.ItensLicitacao.DefaultView.Count);
+                    Ambiente.Controle<TextBox>(uc, "txtPesquisar").Text = "%";
+                    Assert.Equal(0, uc.ItensLicitacao.DefaultView.Count);
                     Ambiente.Controle<TextBox>(uc, "txtPesquisar").Text = "";
                     Assert.Equal(4, uc.ItensLicitacao.DefaultView.Count);
                 }
@@ -298,6 +332,9 @@ namespace Licitari.Tests
                 using (frmPrincipal frm = new frmPrincipal())
                 {
                     frm.Show();
+                    NovaProposta(frm, 0, "Proposta A");
+                    Digitar(Proposta(frm), 0, "vl_itemProposta", "2,5");
+                    string razaoLida = null;
                     using (Timer timer = new Timer())
                     {
                         timer.Interval = 100;
@@ -309,6 +346,7 @@ namespace Licitari.Tests
                                 return;
                             }
                             timer.Stop();
+                            razaoLida = Ambiente.Controle<TextBox>(wizard, "txtRazao").Text;
                             Ambiente.Controle<TextBox>(wizard, "txtRazao").Text = "Papelaria Soteropolitana Ltda";
                             for (int i = 0; i < 4; i++)
                             {
@@ -320,9 +358,13 @@ namespace Licitari.Tests
                         timer.Start();
                         Clicar(frm, "tsbCadastro");
                     }
+                    Assert.Equal("Papelaria Baiana Ltda", razaoLida);
                     Assert.StartsWith("Papelaria Soteropolitana Ltda", Ambiente.Controle<Label>(frm, "lblFornecedor").Text);
+                    // Finalizar gravou também o preço digitado.
+                    Assert.Equal("Proposta A", Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Text);
                 }
             });
+            Assert.Equal(2.5, new Storage().ItensProposta.Select("sq_produto = '101'")[0]["vl_unitario"]);
             DataRow dr = new Storage().Fornecedor.Rows[0];
             Assert.Equal("Papelaria Soteropolitana Ltda", dr["nm_forneCredor"]);
             Assert.Equal("2927408", dr["cd_municipio"]);
