@@ -9,8 +9,8 @@ namespace _ixvivex.Report
         {
             string path = "";
 
-            // Keeps every path segment but the last, so "C:\app\bin\x.dll" yields "C:\app\bin\"
-            // with a trailing backslash.
+            // The assembly's folder with the platform's separator at the end: "/app/bin/x.dll"
+            // yields "/app/bin/".
             string location = Assembly.GetExecutingAssembly().Location;
 
             path = System.IO.Path.GetDirectoryName(location) + System.IO.Path.DirectorySeparatorChar;

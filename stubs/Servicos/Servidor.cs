@@ -20,7 +20,6 @@ namespace Servicos
         const string nsTempuri = "http://tempuri.org/";
 
         private DataSet dsBanco = new DataSet("Banco");
-        private string sqSistemaLicitari;
         private HttpListener listener;
         private Thread thread;
 
@@ -28,7 +27,6 @@ namespace Servicos
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(seedPath);
-            sqSistemaLicitari = doc.DocumentElement.GetAttribute("sqSistemaLicitari");
             foreach (XmlElement xTabela in doc.DocumentElement.SelectNodes("Tabela"))
             {
                 DataTable dt = new DataTable(xTabela.GetAttribute("nome"));
@@ -150,8 +148,6 @@ namespace Servicos
                     return Selecionar("Licitacao", "sg_uf", getParametro(parametros, "sgUF"), "cd_municipio", getParametro(parametros, "cdMunicipio"));
                 case "getItensByLicitacao":
                     return Selecionar("ItensLicitacao", "nu_cnpj", getParametro(parametros, "nuCnpj"), "dt_ano", getParametro(parametros, "dtAno"), "sq_licitacao", getParametro(parametros, "sqLicitacao"));
-                case "getVersaoInternet":
-                    return Selecionar("Versao", "sq_sistema", sqSistemaLicitari);
             }
             throw new Exception("Operação desconhecida: " + operacao);
         }

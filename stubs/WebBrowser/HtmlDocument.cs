@@ -169,12 +169,5 @@ namespace Licitari
                 controle.BackColor = value == "clicked" ? Color.FromArgb(227, 239, 255) : Color.White;
             }
         }
-
-        public object InvokeMember(string methodName)
-        {
-            if (methodName == "click" && controle != null && controle.Parent is WebBrowser)
-                ((WebBrowser)controle.Parent).Document.Clicar(this);
-            return null;
-        }
     }
 }

@@ -46,8 +46,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         {
             get
             {
-                if (rowIndex < 0)
-                    return gridColumn.HeaderText;
                 object valor = gvGrade[ColumnIndex, rowIndex].Value;
                 if (gridColumn.EditorType == typeof(GridDoubleInputEditControl))
                     return (valor == null || valor == DBNull.Value || valor.ToString().Trim() == "") ? 0d : Convert.ToDouble(valor);

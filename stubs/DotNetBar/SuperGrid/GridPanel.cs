@@ -95,11 +95,6 @@ namespace DevComponents.DotNetBar.SuperGrid
                 grid.Vincular();
         }
 
-        public int Count
-        {
-            get { return lista.Count; }
-        }
-
         public GridColumn this[int index]
         {
             get { return lista[index]; }
@@ -192,16 +187,9 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
 {
     public enum Alignment
     {
-        NotSet,
-        TopLeft,
-        TopCenter,
-        TopRight,
         MiddleLeft,
         MiddleCenter,
-        MiddleRight,
-        BottomLeft,
-        BottomCenter,
-        BottomRight
+        MiddleRight
     }
 
     public class CellVisualStyle
