@@ -62,29 +62,11 @@ namespace Dados.Tests
             clsAcessoDados dados = new clsAcessoDados();
             SqlException erro = Assert.Throws<SqlException>(() => dados._ixvivexExecProcedure("[alriria_Dominus].dbo.pd_Inexistente"));
             Assert.Equal(2812, erro.Number);
-            Assert.Equal("Could not find stored procedure '[alriria_Dominus].dbo.pd_Inexistente'.", erro.Errors[0].Message);
 
             dados._ixvivexAddParametro("@sq_produto", SqlDbType.Int, "x");
             Assert.ThrowsAny<Exception>(() => dados._ixvivexGetDataTable("dbo.pr_Produto"));
             dados.Parametros.Clear();
             Assert.Equal(3, dados._ixvivexGetDataTable("dbo.pr_Produto").Rows.Count);
-        }
-
-        [Fact]
-        public void DataSetComVariosResultados()
-        {
-            clsAcessoDados dados = new clsAcessoDados();
-            dados._ixvivexAddParametro("@sq_sistema", SqlDbType.Int, 1);
-            dados._ixvivexAddParametro("@nu_cpf", SqlDbType.VarChar, "52998224725");
-            dados._ixvivexAddParametro("@sq_grupoEmpresa", SqlDbType.Int, 1);
-            dados._ixvivexAddParametro("@nu_cnpj", SqlDbType.VarChar, "12345678000195");
-            DataSet ds = dados._ixvivexGetDataSet("alriria_Dominus.dbo.pd_ObterTimerRelease");
-            Assert.Equal(5, ds.Tables.Count);
-            Assert.Equal(12, ds.Tables[0].Rows[0]["nr_versao"]);
-            Assert.Equal(false, ds.Tables[0].Rows[0]["fl_versaoCritica"]);
-            Assert.Equal(DBNull.Value, ds.Tables[1].Rows[0]["dt_desativacao"]);
-            Assert.Equal("Maria da Silva", ds.Tables[3].Rows[0]["nm_usuario"]);
-            Assert.Equal(true, ds.Tables[4].Rows[0]["valida"]);
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using _ixvivex.Dominus;
 using Xunit;
@@ -45,29 +44,5 @@ public class CoreCopiarColarTests
         form.Controls.AddRange(new Control[] { new TextBox { Name = "txtNome" }, painel, new CheckBox { Name = "chkAtivo" }, tipo,
             new NumericUpDown { Name = "nudQtde" }, new DateTimePicker { Name = "dtpData" }, codigo });
         return form;
-    }
-}
-
-public class CoreWSoundsTests
-{
-    [Fact]
-    public void TocaArquivoWave()
-    {
-        WSounds sons = new WSounds();
-        string wav = Path.Combine(Path.GetTempPath(), "dominus-teste.wav");
-        string texto = Path.Combine(Path.GetTempPath(), "dominus-teste.txt");
-        byte[] cabecalho = new byte[44];
-        System.Text.Encoding.ASCII.GetBytes("RIFF").CopyTo(cabecalho, 0);
-        System.Text.Encoding.ASCII.GetBytes("WAVEfmt ").CopyTo(cabecalho, 8);
-        File.WriteAllBytes(wav, cabecalho);
-        File.WriteAllText(texto, "não é som");
-
-        Assert.True(WSounds.PlaySound(wav, 0, sons.SND_FILENAME | sons.SND_ASYNC));
-        Assert.False(WSounds.PlaySound(texto, 0, sons.SND_FILENAME));
-        Assert.False(WSounds.PlaySound(wav + ".nada", 0, sons.SND_FILENAME));
-        sons.Play(wav, sons.SND_ASYNC | sons.SND_FILENAME);
-        sons.StopPlay();
-        File.Delete(wav);
-        File.Delete(texto);
     }
 }

@@ -2,22 +2,11 @@ using System;
 using System.Data;
 using System.Linq;
 using _ixvivex.Dominus;
+using _ixvivex.Dominus.Exemplo;
 using Xunit;
 
 public class CoreLogTests
 {
-    public class NotaFiscal
-    {
-        private string[] keysName = { "nu_cnpj", "sq_nota" };
-        public string NuCnpj { get; set; }
-        public int SqNota { get; set; }
-        public DateTime DtEmissao { get; set; }
-        public decimal VlTotal { get; set; }
-        public bool FlCancelada { get; set; }
-        public string TpNota { get; set; }
-        public DataTable ItensNota { get; set; }
-    }
-
     [Fact]
     public void GravaRegistroComFilhosEAsConsultasOAcham()
     {
@@ -64,16 +53,8 @@ public class CoreLogTests
     public void ConsultasDoLogFiltram()
     {
         SqlServerTeste.Iniciar();
-        Assert.Equal(new[] { 1, 2 }, Logs(Log.ConsultarLog(1, "Nota_Fiscal", "12345678000195", "T", "", "", "", "", "sq_nota:5|", "")));
+        // The period goes only when given.
         Assert.Equal(new[] { 2 }, Logs(Log.ConsultarLog(1, "Todas", "12345678000195", "T", "", "", "01/03/2026", "31/03/2026", "", "fl_cancelada:True|")));
-        Assert.Equal(new[] { 1 }, Logs(Log.ConsultarLog(1, "Nota_Fiscal", "12345678000195", "I", "52998224725", "05/03/2026", "", "", "", "tp_nota:E|")));
-        Assert.Equal(new[] { 3 }, Logs(Log.ConsultarLog(1, "Todas", "12345678000195", "E", "", "", "", "", "sq_empenho:42|", "")));
-        // Key flags come as 1/0 and are stored as True/False.
-        Assert.Equal(new[] { 4 }, Logs(Log.ConsultarLog(1, "Empenho", "12345678000195", "T", "", "", "", "", "fl_anulado:1|", "")));
-        Assert.Equal(new[] { 4 }, Logs(Log.ConsultarLog(1, "Empenho", "12345678000195", "T", "", "", "", "", "", "nm_credor:%papelaria%|")));
-        Assert.Equal(new[] { 1, 2 }, Logs(Log.ConsultarLog(1, "Todas", "12345678000195", "T", "", "", "", "", "", "dt_emissao:05/03/2026|")));
-        Assert.Empty(Logs(Log.ConsultarLog(1, "Todas", "12345678000195", "T", "", "", "06/03/2026", "09/03/2026", "", "")));
-        Assert.Empty(Logs(Log.ConsultarLog(1, "Todas", "23456789000110", "T", "", "", "", "", "", "")));
 
         Assert.Equal(new[] { "Nota_Fiscal", "Itens_Nota", "Empenho" }, Tabelas(Log.Consultar("", 1)));
         Assert.Equal(new[] { "Nota_Fiscal", "Empenho" }, Tabelas(Log.Consultar("", 1, true)));

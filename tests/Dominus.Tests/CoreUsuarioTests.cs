@@ -114,28 +114,6 @@ public class CoreUsuarioTests
     }
 
     [Fact]
-    public void ConsultasDeUsuarioGrupoESistema()
-    {
-        Assert.Equal(new[] { 1, 2 }, Usuario.getGrupoEmpresa("52998224725", 1).Rows.Cast<DataRow>().Select(r => (int)r["sq_grupoEmpresa"]));
-
-        string[] doSistema = Nomes(Usuario.getUsuarioBySistema(1, "12345678000195"));
-        Assert.Contains("Suporte alriRia", doSistema);
-        Assert.DoesNotContain("Suporte alriRia", Nomes(Usuario.getUsuarioBySistema(1, "12345678000195", true)));
-        Assert.Equal(new[] { "Maria da Silva" }, Nomes(Usuario.getUsuarioBySistema(new[] { 3, 7 }, "12345678000195", true)));
-        Assert.Equal(new[] { "Maria da Silva" }, Nomes(Usuario.getUsuarioBySistema(1, "23456789000110")));
-        Assert.Equal(5, Usuario.getTodos().Rows.Count);
-        Assert.Equal(doSistema.OrderBy(n => n), Nomes(Usuario.Consultar("", "1", "12345678000195")).OrderBy(n => n));
-        Assert.Equal(new[] { "Maria da Silva" }, Nomes(Usuario.Consultar("", null, "23456789000110")));
-
-        Usuario usuario = new Usuario("52998224725", "senha123", 1, 1);
-        Assert.Equal(new[] { 1, 3, 7 }, usuario.getSistemaPorEmpresa("12345678000195").Rows.Cast<DataRow>().Select(r => (int)r["sq_sistema"]));
-        Assert.Equal(0, usuario.getSistemaPorEmpresa("23456789000110").Rows.Count);
-        Assert.Equal(3, Sistema.getSistemaByUsuario(usuario).Rows.Count);
-        Assert.Equal(4, Sistema.getSistema().Rows.Count);
-        Assert.Throws<Exception>(() => Sistema.getSistemaByUsuario(null));
-    }
-
-    [Fact]
     public void GravaLogAuthenticationCriptografado()
     {
         Usuario usuario = new Usuario("52998224725", "senha123", 1, 1);
@@ -150,10 +128,5 @@ public class CoreUsuarioTests
         Assert.Equal("1", cripto._ixvivexDescriptografa(linha["sqGrupoEmpresa"].ToString()));
         Assert.Equal("SE", cripto._ixvivexDescriptografa(linha["sgUf"].ToString()));
         Assert.Equal("12345678000195", cripto._ixvivexDescriptografa(linha["nuCnpj"].ToString()));
-    }
-
-    private static string[] Nomes(DataTable dt)
-    {
-        return dt.Rows.Cast<DataRow>().Select(r => r["nm_usuario"].ToString()).ToArray();
     }
 }

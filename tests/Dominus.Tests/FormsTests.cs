@@ -1,13 +1,15 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using _ixvivex.Dominus;
+using _ixvivex.Dominus.Exemplo;
 using Xunit;
+using static Formularios;
 
 namespace Dominus.Tests
 {
@@ -16,29 +18,35 @@ namespace Dominus.Tests
         [Fact]
         public void ExclusaoMultiplaExcluiAsLinhasMarcadas()
         {
-            frmGrade grade = new frmGrade();
+            frmProduto grade = new frmProduto();
             grade.Show();
-            grade.gridConsulta.Rows[0].Cells[0].Value = true;
-            grade.gridConsulta.Rows[2].Cells[0].Value = true;
+            DataGridView gridConsulta = Campo<DataGridView>(grade, "gridConsulta");
+            gridConsulta.Rows[0].Cells[0].Value = true;
+            gridConsulta.Rows[3].Cells[0].Value = true;
 
             // Shown deletes the rows one by one through the grid form's own Excluir, last first, and the timer
             // closes the dialog with OK a second after the last.
+            StringWriter saida = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(saida);
             frmExclusaoMultipla frm = new frmExclusaoMultipla(grade);
             frm.Show();
             Esperar(() => frm.IsDisposed || !frm.Visible);
+            Console.SetOut(console);
 
             Assert.Equal(DialogResult.OK, frm.DialogResult);
-            Assert.Equal(new[] { "Clips", "Caneta" }, grade.excluidos);
-            Assert.Equal(new[] { "Papel" }, grade.dtConsulta.Rows.Cast<DataRow>().Select(l => l["nm_produto"]));
+            Assert.Equal("Excluído: Clips" + Environment.NewLine + "Excluído: Caneta" + Environment.NewLine, saida.ToString());
+            Assert.Equal(new[] { "Papel A4", "Grampeador" }, Campo<DataTable>(grade, "dtConsulta").Rows.Cast<DataRow>().Select(l => l["nm_produto"]));
             grade.Close();
         }
 
         [Fact]
         public void GridPosicaoColunaMoveAColuna()
         {
-            frmGrade grade = new frmGrade();
+            frmProduto grade = new frmProduto();
             grade.Show();
-            frmGridPosicaoColuna frm = new frmGridPosicaoColuna(grade, grade.gridConsulta);
+            DataGridView gridConsulta = Campo<DataGridView>(grade, "gridConsulta");
+            frmGridPosicaoColuna frm = new frmGridPosicaoColuna(grade, gridConsulta);
             frm.Show();
             ListBox lstColuna = Campo<ListBox>(frm, "lstColuna");
             Button btnAcima = Campo<Button>(frm, "btnAcima");
@@ -51,7 +59,7 @@ namespace Dominus.Tests
             Campo<Button>(frm, "btnOK").PerformClick();
 
             Assert.Equal(new[] { "fl_marcado", "vl_preco", "sq_produto", "nm_produto" },
-                grade.gridConsulta.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+                gridConsulta.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
             grade.Close();
         }
 
@@ -161,25 +169,16 @@ namespace Dominus.Tests
         {
             SqlServerTeste.Iniciar();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            // Any message box (a failed search or load) is closed and fails the test instead of waiting.
-            System.Windows.Forms.Timer caixas = new System.Windows.Forms.Timer { Interval = 200 };
-            caixas.Tick += (s, e) =>
-            {
-                foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    mensagens.Add(caixa.Text);
-                    caixa.Close();
-                }
-            };
-            caixas.Start();
             frmLog frm = new frmLog(new Usuario("52998224725", "senha123", 1, 1), new[] { 1 });
-            frm.Show();
-            Campo<ComboBox>(frm, "cbbSistema").SelectedIndex = 0;
-            Esperar(() => Campo<Panel>(frm, "pOperacao").Visible);
+            // Any message box (a failed load or search) is closed and fails the test instead of waiting.
+            Assert.Equal("", Mensagens(() =>
+            {
+                frm.Show();
+                Campo<ComboBox>(frm, "cbbSistema").SelectedIndex = 0;
+                Esperar(() => Campo<Panel>(frm, "pOperacao").Visible);
+            }));
             return frm;
         }
-
-        private static List<string> mensagens = new List<string>();
 
         private static void EscolherOperacao(frmLog frm, string nmTabela)
         {
@@ -202,9 +201,11 @@ namespace Dominus.Tests
             Panel pFiltros = Campo<Panel>(frm, "pFiltros");
             pFiltros.Controls.Find("dt_logInicio&4Filtro", true)[0].Text = "01/03/2026";
             pFiltros.Controls.Find("dt_logFim&5Filtro", true)[0].Text = "31/03/2026";
-            Campo<Button>(frm, "btnBuscar").PerformClick();
-            Application.DoEvents();
-            Assert.Empty(mensagens);
+            Assert.Equal("", Mensagens(() =>
+            {
+                Campo<Button>(frm, "btnBuscar").PerformClick();
+                Application.DoEvents();
+            }));
             return Campo<DataGridView>(frm, "gridConsultaLog").Rows.Cast<DataGridViewRow>().Select(l => Convert.ToInt32(l.Cells["sq_log"].Value)).OrderBy(n => n).ToArray();
         }
 
@@ -222,9 +223,11 @@ namespace Dominus.Tests
 
         private static void Invocar(object objeto, string metodo)
         {
-            objeto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, new object[] { objeto, EventArgs.Empty });
-            Application.DoEvents();
-            Assert.Empty(mensagens);
+            Assert.Equal("", Mensagens(() =>
+            {
+                objeto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, new object[] { objeto, EventArgs.Empty });
+                Application.DoEvents();
+            }));
         }
 
         /// <summary>
@@ -243,53 +246,6 @@ namespace Dominus.Tests
                 }
             };
             timer.Start();
-        }
-
-        private static void Esperar(Func<bool> condicao)
-        {
-            DateTime fim = DateTime.Now.AddSeconds(15);
-            while (!condicao() && DateTime.Now < fim)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(condicao());
-        }
-
-        private static T Campo<T>(object objeto, string nome)
-        {
-            return (T)objeto.GetType().GetField(nome, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
-        }
-
-        /// <summary>
-        /// A small grid form in the shape frmExclusaoMultipla and frmGridPosicaoColuna expect.
-        /// </summary>
-        private class frmGrade : Form
-        {
-            public DataGridView gridConsulta = new DataGridView();
-            public DataTable dtConsulta = new DataTable();
-            public List<object> excluidos = new List<object>();
-
-            public frmGrade()
-            {
-                dtConsulta.Columns.Add("fl_marcado", typeof(bool));
-                dtConsulta.Columns.Add("sq_produto", typeof(int));
-                dtConsulta.Columns.Add("nm_produto");
-                dtConsulta.Columns.Add("vl_preco", typeof(decimal));
-                dtConsulta.Rows.Add(false, 1, "Caneta", 2.5m);
-                dtConsulta.Rows.Add(false, 2, "Papel", 27.9m);
-                dtConsulta.Rows.Add(false, 3, "Clips", 4m);
-                gridConsulta.Name = "gridConsulta";
-                gridConsulta.AllowUserToAddRows = false;
-                gridConsulta.Dock = DockStyle.Fill;
-                Controls.Add(gridConsulta);
-                gridConsulta.DataSource = dtConsulta;
-            }
-
-            private void Excluir()
-            {
-                excluidos.Add(gridConsulta.CurrentRow.Cells["nm_produto"].Value);
-            }
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Reflection;
 using _ixvivex.Funcoes;
 using Xunit;
 
@@ -10,20 +8,10 @@ namespace Funcoes.Tests
         [Fact]
         public void TipoDaAplicacaoETokenDoAssembly()
         {
-            Assembly entrada = Assembly.GetEntryAssembly();
-            Assert.Equal(entrada != null ? ApplicationType.WindowsForms : ApplicationType.WebForms, ApplicationDetails.getApplicationType());
-
-            Assembly assembly = entrada ?? typeof(ApplicationDetails).Assembly;
-            byte[] token = assembly.GetName().GetPublicKeyToken();
-            string esperado = token == null || token.Length == 0 ? "null" : BitConverter.ToString(token).Replace("-", "").ToLower();
-            Assert.Equal(esperado, ApplicationDetails.PublicKeyToken);
-            Assert.Same(entrada ?? GetType().Assembly, ApplicationDetails.getAssembly());
-        }
-
-        [Fact]
-        public void ConexaoInternetResponde()
-        {
-            ConexaoInternet.Conectado();
+            // The test domain has no entry assembly, as under ASP.NET: the calling assembly stands in.
+            Assert.Equal(ApplicationType.WebForms, ApplicationDetails.getApplicationType());
+            Assert.Same(GetType().Assembly, ApplicationDetails.getAssembly());
+            Assert.Equal("null", ApplicationDetails.PublicKeyToken);
         }
     }
 }

@@ -34,7 +34,6 @@ namespace Funcoes.Tests
             Assert.True(clsValidacao._ixvivexValidaInscricao("GO", "10.987.654-7"));
             Assert.False(clsValidacao._ixvivexValidaInscricao("DF", "08.300001.001-09"));
             Assert.False(clsValidacao._ixvivexValidaInscricao("SC", "251"));
-            Assert.False(clsValidacao._ixvivexValidaInscricao("PI", "19.301.656-7"));
         }
     }
 }

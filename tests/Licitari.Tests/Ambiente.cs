@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
-using System.Configuration;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -36,15 +33,7 @@ namespace Licitari.Tests
                     XElement endpoint = config.Descendants("endpoint").First(e => (string)e.Attribute("name") == "WSLicitariSoap");
                     endpoint.SetAttributeValue("address", "http://127.0.0.1:" + porta + "/WSLicitari.asmx");
                     config.Save(arquivo);
-                    ConfigurationManager.RefreshSection("system.serviceModel/client");
-                    // Mono's RefreshSection does nothing: its cached configuration is dropped so the file is read again.
-                    FieldInfo campo = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-                    object sistema = campo == null ? null : campo.GetValue(null);
-                    FieldInfo cache = sistema == null ? null : sistema.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (cache != null)
-                    {
-                        cache.SetValue(sistema, null);
-                    }
+                    Configuracao.Reler("system.serviceModel/client");
                 }
             }
             File.Delete(_ixvivex.Util.Funcoes.getPathByAssembly() + "Storage.licitari");
@@ -99,57 +88,6 @@ namespace Licitari.Tests
             {
                 throw new TargetInvocationException(erro);
             }
-        }
-
-        public static void Esperar(Func<bool> condicao)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!condicao() && sw.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Runs the action and closes each message box it opens from a timer; returns their caption
-        /// and text.
-        /// </summary>
-        public static string Mensagens(Action acao)
-        {
-            List<string> textos = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-            {
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (frm.GetType().Name.Contains("MessageBox"))
-                        {
-                            textos.Add(frm.Text);
-                            textos.AddRange(frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(frm)));
-                            frm.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                acao();
-                timer.Stop();
-            }
-            return string.Join("|", textos.Where(t => t != null));
-        }
-
-        public static T Controle<T>(Control frm, string nome) where T : Control
-        {
-            return (T)frm.Controls.Find(nome, true)[0];
-        }
-
-        public static T Campo<T>(object obj, string nome)
-        {
-            return (T)obj.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Licitari.Tests
 
         private static void Clicar(frmPrincipal frm, string botao)
         {
-            Ambiente.Controle<ToolStrip>(frm, "tsPrincipal").Items[botao].PerformClick();
+            Formularios.Controle<ToolStrip>(frm, "tsPrincipal").Items[botao].PerformClick();
         }
 
         private static void Executar(frmPrincipal frm, string metodo, params object[] argumentos)
@@ -52,21 +52,21 @@ namespace Licitari.Tests
         private static string NovaProposta(frmPrincipal frm, int licitacao, string nome)
         {
             Clicar(frm, "tsbNovaProposta");
-            Ambiente.Esperar(() => !Ambiente.Campo<BackgroundWorker>(frm, "bgwLicitacao").IsBusy);
-            DataGridView gvLicitacao = Ambiente.Controle<DataGridView>(frm, "gvLicitacao");
+            Formularios.Esperar(() => !Formularios.Campo<BackgroundWorker>(frm, "bgwLicitacao").IsBusy);
+            DataGridView gvLicitacao = Formularios.Controle<DataGridView>(frm, "gvLicitacao");
             gvLicitacao.CurrentCell = gvLicitacao[0, licitacao];
-            Ambiente.Controle<TextBox>(frm, "txtNomeProposta").Text = nome;
-            string mensagem = Ambiente.Mensagens(() =>
+            Formularios.Controle<TextBox>(frm, "txtNomeProposta").Text = nome;
+            string mensagem = Formularios.Mensagens(() =>
             {
-                Ambiente.Controle<Button>(frm, "btnCriarProposta").PerformClick();
-                Ambiente.Esperar(() => !Ambiente.Campo<BackgroundWorker>(frm, "bgwItens").IsBusy);
+                Formularios.Controle<Button>(frm, "btnCriarProposta").PerformClick();
+                Formularios.Esperar(() => !Formularios.Campo<BackgroundWorker>(frm, "bgwItens").IsBusy);
             });
             return mensagem;
         }
 
         private static ucProposta Proposta(frmPrincipal frm)
         {
-            return (ucProposta)Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Controls[0];
+            return (ucProposta)Formularios.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Controls[0];
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace Licitari.Tests
         /// </summary>
         private static void Digitar(ucProposta uc, int linha, string coluna, string texto)
         {
-            DataGridView gvGrade = (DataGridView)Ambiente.Controle<SuperGridControl>(uc, "superGridControl").Controls[0];
+            DataGridView gvGrade = (DataGridView)Formularios.Controle<SuperGridControl>(uc, "superGridControl").Controls[0];
             gvGrade.Focus();
             gvGrade.CurrentCell = gvGrade[coluna, linha];
             gvGrade.BeginEdit(true);
@@ -96,20 +96,20 @@ namespace Licitari.Tests
                 {
                     frm.Show();
                     Clicar(frm, "tsbNovaProposta");
-                    Assert.True(Ambiente.Controle<ucLoading>(frm, "ucLoading1").Visible);
+                    Assert.True(Formularios.Controle<ucLoading>(frm, "ucLoading1").Visible);
                     Assert.Equal("", NovaProposta(frm, 0, "Proposta A"));
-                    Assert.False(Ambiente.Controle<ucLoading>(frm, "ucLoading1").Visible);
-                    Assert.Equal(2, Ambiente.Controle<DataGridView>(frm, "gvLicitacao").Rows.Count);
+                    Assert.False(Formularios.Controle<ucLoading>(frm, "ucLoading1").Visible);
+                    Assert.Equal(2, Formularios.Controle<DataGridView>(frm, "gvLicitacao").Rows.Count);
 
                     Assert.Equal(4, Storage.Instance.ItensLicitacao.Select("nu_cnpj = '12345678000195' and dt_ano = '2026' and sq_licitacao = '1'").Length);
                     DataRow drProposta = Storage.Instance.Proposta.Rows[0];
                     Assert.Equal("Salvador", drProposta["municipio"]);
                     Assert.Equal("001/2026", drProposta["pregao"]);
                     Assert.Equal(new[] { "101", "102", "103", "104" }, Storage.Instance.ItensProposta.Select("nm_proposta = 'Proposta A' and vl_unitario = 0").Select(r => r["sq_produto"].ToString()));
-                    Assert.Equal(Aba + "Proposta A", Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Name);
-                    Assert.Contains("Itens: 4", Ambiente.Controle<Label>(Proposta(frm), "lblResumo").Text);
+                    Assert.Equal(Aba + "Proposta A", Formularios.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Name);
+                    Assert.Contains("Itens: 4", Formularios.Controle<Label>(Proposta(frm), "lblResumo").Text);
 
-                    TreeNode tnMunicipio = Ambiente.Controle<TreeView>(frm, "tvPropostas").Nodes[0];
+                    TreeNode tnMunicipio = Formularios.Controle<TreeView>(frm, "tvPropostas").Nodes[0];
                     Assert.Equal("Salvador", tnMunicipio.Text);
                     Assert.Equal("Pregão 001/2026", tnMunicipio.Nodes[0].Text);
                     Assert.Equal("Proposta A", tnMunicipio.Nodes[0].Nodes[0].Text);
@@ -132,19 +132,19 @@ namespace Licitari.Tests
                 {
                     frm.Show();
                     Assert.Equal("", NovaProposta(frm, 0, "D'Agua"));
-                    Assert.Equal(Aba + "D'Agua", Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Name);
+                    Assert.Equal(Aba + "D'Agua", Formularios.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Name);
                     Digitar(Proposta(frm), 0, "vl_itemProposta", "2,5");
                     Clicar(frm, "tsbSalvar");
                 }
                 using (frmPrincipal frm = new frmPrincipal())
                 {
                     frm.Show();
-                    TreeNode tnProposta = Ambiente.Controle<TreeView>(frm, "tvPropostas").Nodes[0].Nodes[0].Nodes[0];
+                    TreeNode tnProposta = Formularios.Controle<TreeView>(frm, "tvPropostas").Nodes[0].Nodes[0].Nodes[0];
                     Executar(frm, "abrirProposta", tnProposta.Tag);
                     ucProposta uc = Proposta(frm);
                     Assert.Equal(2.5, uc.ItensLicitacao.Rows[0]["vl_itemProposta"]);
-                    Assert.Contains("Cotados: 1", Ambiente.Controle<Label>(uc, "lblResumo").Text);
-                    Assert.Contains("500,00", Ambiente.Controle<Label>(uc, "lblVlTotal").Text);
+                    Assert.Contains("Cotados: 1", Formularios.Controle<Label>(uc, "lblResumo").Text);
+                    Assert.Contains("500,00", Formularios.Controle<Label>(uc, "lblVlTotal").Text);
 
                     Executar(frm, "excluir", tnProposta);
                     Assert.Equal(0, new Storage().ItensProposta.Rows.Count);
@@ -168,14 +168,14 @@ namespace Licitari.Tests
                     Assert.Equal(2.5, ItemProposta("Proposta A", "101")["vl_unitario"]);
                     Assert.Equal("Chamex", ItemProposta("Proposta A", "101")["ds_marca"]);
                     Assert.Equal(500.0, uc.ItensLicitacao.Rows[0]["vl_itemTotal"]);
-                    Assert.Contains("500,00", Ambiente.Controle<Label>(uc, "lblVlTotal").Text);
-                    Assert.Contains("Cotados: 1", Ambiente.Controle<Label>(uc, "lblResumo").Text);
-                    Assert.Equal("Proposta A *", Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Text);
+                    Assert.Contains("500,00", Formularios.Controle<Label>(uc, "lblVlTotal").Text);
+                    Assert.Contains("Cotados: 1", Formularios.Controle<Label>(uc, "lblResumo").Text);
+                    Assert.Equal("Proposta A *", Formularios.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Text);
 
                     Digitar(uc, 1, "vl_itemProposta", "-3");
                     Assert.Equal(0.0, ItemProposta("Proposta A", "102")["vl_unitario"]);
                     Assert.Equal(0.0, uc.ItensLicitacao.Rows[1]["vl_itemProposta"]);
-                    Assert.Contains("Cotados: 1", Ambiente.Controle<Label>(uc, "lblResumo").Text);
+                    Assert.Contains("Cotados: 1", Formularios.Controle<Label>(uc, "lblResumo").Text);
                 }
             });
         }
@@ -191,18 +191,18 @@ namespace Licitari.Tests
                     NovaProposta(frm, 0, "Proposta A");
                     ucProposta uc = Proposta(frm);
 
-                    Ambiente.Controle<TextBox>(uc, "txtPesquisar").Text = "esferografica";
+                    Formularios.Controle<TextBox>(uc, "txtPesquisar").Text = "esferografica";
                     Assert.Equal(1, uc.ItensLicitacao.DefaultView.Count);
                     Digitar(uc, 0, "vl_itemProposta", "1,2");
                     Assert.Equal(1.2, ItemProposta("Proposta A", "102")["vl_unitario"]);
                     Assert.Equal(0.0, ItemProposta("Proposta A", "101")["vl_unitario"]);
 
                     // O texto digitado vale literalmente, curingas e colchetes inclusive.
-                    Ambiente.Controle<TextBox>(uc, "txtPesquisar").Text = "[";
+                    Formularios.Controle<TextBox>(uc, "txtPesquisar").Text = "[";
                     Assert.Equal(0, uc.ItensLicitacao.DefaultView.Count);
-                    Ambiente.Controle<TextBox>(uc, "txtPesquisar").Text = "%";
+                    Formularios.Controle<TextBox>(uc, "txtPesquisar").Text = "%";
                     Assert.Equal(0, uc.ItensLicitacao.DefaultView.Count);
-                    Ambiente.Controle<TextBox>(uc, "txtPesquisar").Text = "";
+                    Formularios.Controle<TextBox>(uc, "txtPesquisar").Text = "";
                     Assert.Equal(4, uc.ItensLicitacao.DefaultView.Count);
                 }
             });
@@ -222,7 +222,7 @@ namespace Licitari.Tests
 
                     Clicar(frm, "tsbSalvar");
                     Assert.Equal(30.0, new Storage().ItensProposta.Select("sq_produto = '103'")[0]["vl_unitario"]);
-                    Assert.Equal("Proposta A", Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Text);
+                    Assert.Equal("Proposta A", Formularios.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Text);
                 }
             });
         }
@@ -238,8 +238,8 @@ namespace Licitari.Tests
                     NovaProposta(frm, 0, "Proposta A");
                     NovaProposta(frm, 0, "Proposta B");
                     NovaProposta(frm, 1, "Proposta C");
-                    TreeView tvPropostas = Ambiente.Controle<TreeView>(frm, "tvPropostas");
-                    TabControl tabPrincipal = Ambiente.Controle<TabControl>(frm, "tabPrincipal");
+                    TreeView tvPropostas = Formularios.Controle<TreeView>(frm, "tvPropostas");
+                    TabControl tabPrincipal = Formularios.Controle<TabControl>(frm, "tabPrincipal");
                     Assert.Equal(4, tabPrincipal.TabPages.Count);
 
                     Executar(frm, "excluir", tvPropostas.Nodes[0].Nodes[0].Nodes[0]);
@@ -310,7 +310,7 @@ namespace Licitari.Tests
                     Clicar(frm, "tsbImprimir");
 
                     Form frmRelatorio = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "frmRelatorio");
-                    FastReport.Report report = Ambiente.Campo<FastReport.Preview.PreviewControl>(_ixvivex.Report.Viewer.Instance, "pwc").Report;
+                    FastReport.Report report = Formularios.Campo<FastReport.Preview.PreviewControl>(_ixvivex.Report.Viewer.Instance, "pwc").Report;
                     frmRelatorio.Close();
 
                     string[] itens = report.PreparedPages.Where(l => l.Contains("Papel A4") || l.Contains("Caneta") || l.Contains("Grampeador") || l.Contains("Fita")).ToArray();
@@ -346,22 +346,22 @@ namespace Licitari.Tests
                                 return;
                             }
                             timer.Stop();
-                            razaoLida = Ambiente.Controle<TextBox>(wizard, "txtRazao").Text;
-                            Ambiente.Controle<TextBox>(wizard, "txtRazao").Text = "Papelaria Soteropolitana Ltda";
+                            razaoLida = Formularios.Controle<TextBox>(wizard, "txtRazao").Text;
+                            Formularios.Controle<TextBox>(wizard, "txtRazao").Text = "Papelaria Soteropolitana Ltda";
                             for (int i = 0; i < 4; i++)
                             {
-                                Ambiente.Controle<Button>(wizard, "btnProximo").PerformClick();
-                                Ambiente.Esperar(() => !Ambiente.Campo<BackgroundWorker>(wizard, "bgwMunicipio").IsBusy);
+                                Formularios.Controle<Button>(wizard, "btnProximo").PerformClick();
+                                Formularios.Esperar(() => !Formularios.Campo<BackgroundWorker>(wizard, "bgwMunicipio").IsBusy);
                             }
-                            Ambiente.Controle<Button>(wizard, "btnFinalizar").PerformClick();
+                            Formularios.Controle<Button>(wizard, "btnFinalizar").PerformClick();
                         };
                         timer.Start();
                         Clicar(frm, "tsbCadastro");
                     }
                     Assert.Equal("Papelaria Baiana Ltda", razaoLida);
-                    Assert.StartsWith("Papelaria Soteropolitana Ltda", Ambiente.Controle<Label>(frm, "lblFornecedor").Text);
+                    Assert.StartsWith("Papelaria Soteropolitana Ltda", Formularios.Controle<Label>(frm, "lblFornecedor").Text);
                     // Finalizar gravou também o preço digitado.
-                    Assert.Equal("Proposta A", Ambiente.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Text);
+                    Assert.Equal("Proposta A", Formularios.Controle<TabControl>(frm, "tabPrincipal").SelectedTab.Text);
                 }
             });
             Assert.Equal(2.5, new Storage().ItensProposta.Select("sq_produto = '101'")[0]["vl_unitario"]);

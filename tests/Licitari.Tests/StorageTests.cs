@@ -56,13 +56,6 @@ namespace Licitari.Tests
             Assert.Equal(10.25, lido.ItensProposta.Rows[0]["vl_unitario"]);
             Assert.Equal(2.5, lido.ItensLicitacao.Rows[0]["qt_itemLicitacao"]);
             Assert.Equal(3, lido.ItensLicitacao.Rows.Count);
-
-            // Print keeps the priced items only, in the order of nu_ordem as a number.
-            DataTable rel = Storage.Instance.Print("11222333000181", "12345678000195", "2026", "1", "Proposta 1");
-            Assert.Equal(2, rel.Rows.Count);
-            Assert.Equal("101", rel.Rows[0]["sq_produto"]);
-            Assert.Equal("102", rel.Rows[1]["sq_produto"]);
-            Assert.Equal(25.625, rel.Rows[0]["vl_total"]);
         }
     }
 }

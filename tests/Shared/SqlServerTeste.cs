@@ -1,8 +1,6 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Linq;
 
 /// <summary>
@@ -39,15 +37,7 @@ public static class SqlServerTeste
                 conexoes.Add(new XElement("add", new XAttribute("name", nome), new XAttribute("connectionString", texto)));
             }
             config.Save(arquivo);
-            ConfigurationManager.RefreshSection("connectionStrings");
-            // Mono's RefreshSection does nothing: its cached configuration is dropped so the file is read again.
-            FieldInfo campo = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            object sistema = campo == null ? null : campo.GetValue(null);
-            FieldInfo cache = sistema == null ? null : sistema.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (cache != null)
-            {
-                cache.SetValue(sistema, null);
-            }
+            Configuracao.Reler("connectionStrings");
         }
     }
 }

@@ -10,11 +10,6 @@ namespace Util.Tests
 {
     public class FormulariosTests
     {
-        private static T Controle<T>(Form frm, string nome) where T : Control
-        {
-            return (T)frm.Controls.Find(nome, true)[0];
-        }
-
         [Fact]
         public void TxtDataTextoEEvento()
         {
@@ -65,11 +60,11 @@ namespace Util.Tests
                     frm.AnoValido = 2024;
                     frm.Show();
 
-                    CheckedListBox chkTags = Controle<CheckedListBox>(frm, "chkTags");
-                    MaskedTextBox mskInteiro = Controle<MaskedTextBox>(frm, "mskInteiro");
-                    txtData mskData = Controle<txtData>(frm, "mskData");
-                    txtData mskData2 = Controle<txtData>(frm, "mskData2");
-                    Button btnOk = Controle<Button>(frm, "btnOk");
+                    CheckedListBox chkTags = Formularios.Controle<CheckedListBox>(frm, "chkTags");
+                    MaskedTextBox mskInteiro = Formularios.Controle<MaskedTextBox>(frm, "mskInteiro");
+                    txtData mskData = Formularios.Controle<txtData>(frm, "mskData");
+                    txtData mskData2 = Formularios.Controle<txtData>(frm, "mskData2");
+                    Button btnOk = Formularios.Controle<Button>(frm, "btnOk");
                     Assert.Equal(3, chkTags.Items.Count);
 
                     Assert.Equal(0, chkTags.SelectedIndex);

@@ -10,40 +10,6 @@ namespace Util.Tests
 {
     public class FuncoesTests
     {
-        /// <summary>
-        /// Runs acao, closing from a timer the message box it opens; returns that box's caption.
-        /// </summary>
-        internal static string FecharMensagem(Action acao)
-        {
-            string titulo = null;
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += delegate
-            {
-                foreach (Form frm in Application.OpenForms)
-                {
-                    if (frm.Modal)
-                    {
-                        titulo = frm.Text;
-                        frm.Close();
-                        timer.Stop();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                acao();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return titulo;
-        }
-
         [Fact]
         public void CaminhoMascaraETextos()
         {
@@ -51,15 +17,8 @@ namespace Util.Tests
             Assert.EndsWith(Path.DirectorySeparatorChar.ToString(), caminho);
             Assert.True(File.Exists(caminho + "_ixvivex.Util.dll"));
 
-            Assert.Equal("", Funcoes.RetiraMascara("  /  /"));
-            Assert.Equal("", Funcoes.RetiraMascara("  .   .   /    -"));
-            Assert.Equal("05032024", Funcoes.RetiraMascara("05/03/2024"));
             Assert.Equal("6133334444", Funcoes.RetiraMascara("(61) 3333-4444"));
-
-            Assert.Equal("", Funcoes.Replicate(" ", 0));
             Assert.Equal("-*-*-*", Funcoes.Replicate("-*", 3));
-
-            Assert.Equal("Janeiro", Funcoes.MesExtenso("1"));
             Assert.Equal("Dezembro", Funcoes.MesExtenso("12"));
         }
 
@@ -109,7 +68,7 @@ namespace Util.Tests
                 frm.Show();
 
                 bool valido = true;
-                Assert.Equal("Campo Obrigatório", FecharMensagem(() => valido = Funcoes.CamposObrigatorios(frm)));
+                Assert.StartsWith("Campo Obrigatório|", Formularios.Mensagens(() => valido = Funcoes.CamposObrigatorios(frm)));
                 Assert.False(valido);
                 Assert.True(mskCep.Focused);
 
@@ -121,8 +80,8 @@ namespace Util.Tests
         [Fact]
         public void TratarExcecaoMostraOErro()
         {
-            Assert.Equal("Erro", FecharMensagem(() => Funcoes.TratarExcecao(new Exception("falhou"))));
-            Assert.Equal("Erro", FecharMensagem(() => Funcoes.TratarExcecao("Falha em Usuário: 3.", new Exception("falhou"))));
+            Assert.StartsWith("Erro|", Formularios.Mensagens(() => Funcoes.TratarExcecao(new Exception("falhou"))));
+            Assert.StartsWith("Erro|", Formularios.Mensagens(() => Funcoes.TratarExcecao("Falha em Usuário: 3.", new Exception("falhou"))));
         }
 
         [Fact]

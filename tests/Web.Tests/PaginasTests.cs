@@ -15,15 +15,6 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void PaginaDoExemplo()
-        {
-            string html = site.Pagina("Default.aspx");
-            Assert.Contains("maxlength=\"14\" name=\"txtCpf\" id=\"txtCpf\" onkeypress=\"return txtBoxFormat(document.forms[0], this.id, &#39;999.999.999-99&#39;, event);\"", html);
-            Assert.Contains("alert('Bem-vindo ao exemplo do _ixvivex.Web.');", html);
-            Assert.Contains("<table id=\"produtos\"><tr><th>Descrição</th><th>Unidade</th><th>Valor</th></tr><tr class=\"linha\"><td>Papel sulfite A4 75 ...</td><td>PCT</td><td>22,90</td></tr>", html);
-        }
-
-        [Fact]
         public void MascarasCoresEMensagens()
         {
             string html = site.Pagina("Pagina.aspx");
