@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Web;
@@ -11,9 +12,9 @@ namespace _ixvivex.Web.Exemplo
 	/// </summary>
 	public class Host : MarshalByRefObject
 	{
-		public byte[] Processar(string pagina, string query, out int status, out NameValueCollection cabecalhos)
+		public byte[] Processar(string metodo, string pagina, string query, NameValueCollection cabecalhosRequisicao, byte[] corpoRequisicao, out int status, out NameValueCollection cabecalhos)
 		{
-			RequisicaoPagina requisicao = new RequisicaoPagina(pagina, query);
+			RequisicaoPagina requisicao = new RequisicaoPagina(metodo, pagina, query, cabecalhosRequisicao, corpoRequisicao);
 			HttpRuntime.ProcessRequest(requisicao);
 			requisicao.fim.WaitOne();
 
@@ -29,17 +30,56 @@ namespace _ixvivex.Web.Exemplo
 	}
 
 	/// <summary>
-	/// Keeps the status, headers and body that ASP.NET sends for the page.
+	/// Hands ASP.NET the request's method, headers and body, and keeps the status, headers and body that it sends for the page.
 	/// </summary>
 	public class RequisicaoPagina : SimpleWorkerRequest
 	{
+		private string metodo;
+		private NameValueCollection cabecalhosRequisicao;
+		private byte[] corpoRequisicao;
 		public int status = 200;
 		public NameValueCollection cabecalhos = new NameValueCollection();
 		public MemoryStream corpo = new MemoryStream();
 		public System.Threading.ManualResetEvent fim = new System.Threading.ManualResetEvent(false);
 
-		public RequisicaoPagina(string pagina, string query) : base(pagina, query, TextWriter.Null)
+		public RequisicaoPagina(string metodo, string pagina, string query, NameValueCollection cabecalhosRequisicao, byte[] corpoRequisicao) : base(pagina, query, TextWriter.Null)
 		{
+			this.metodo = metodo;
+			this.cabecalhosRequisicao = cabecalhosRequisicao;
+			this.corpoRequisicao = corpoRequisicao;
+		}
+
+		public override string GetHttpVerbName()
+		{
+			return metodo;
+		}
+
+		public override string GetKnownRequestHeader(int index)
+		{
+			return cabecalhosRequisicao[GetKnownRequestHeaderName(index)];
+		}
+
+		public override string[][] GetUnknownRequestHeaders()
+		{
+			List<string[]> desconhecidos = new List<string[]>();
+			foreach (string nome in cabecalhosRequisicao.AllKeys)
+			{
+				if (GetKnownRequestHeaderIndex(nome) < 0)
+				{
+					desconhecidos.Add(new string[] { nome, cabecalhosRequisicao[nome] });
+				}
+			}
+			return desconhecidos.ToArray();
+		}
+
+		public override byte[] GetPreloadedEntityBody()
+		{
+			return corpoRequisicao;
+		}
+
+		public override bool IsEntireEntityBodyIsPreloaded()
+		{
+			return true;
 		}
 
 		public override void SendStatus(int statusCode, string statusDescription)

@@ -58,7 +58,9 @@ namespace _ixvivex.Web.Exemplo
 		{
 			int status;
 			NameValueCollection cabecalhos;
-			byte[] corpo = host.Processar(contexto.Request.Url.AbsolutePath.TrimStart('/'), contexto.Request.Url.Query.TrimStart('?'), out status, out cabecalhos);
+			MemoryStream corpoRequisicao = new MemoryStream();
+			contexto.Request.InputStream.CopyTo(corpoRequisicao);
+			byte[] corpo = host.Processar(contexto.Request.HttpMethod, contexto.Request.Url.AbsolutePath.TrimStart('/'), contexto.Request.Url.Query.TrimStart('?'), contexto.Request.Headers, corpoRequisicao.ToArray(), out status, out cabecalhos);
 
 			HttpListenerResponse resposta = contexto.Response;
 			resposta.StatusCode = status;
