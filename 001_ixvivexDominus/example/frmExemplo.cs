@@ -15,14 +15,24 @@ namespace _ixvivex.Dominus.Exemplo
         public static string mesReferencia = "3";
         public static string anoReferencia = "2026";
 
-        // The seeded user's password (stubs/SqlServer/dados.xml); the cpf, system and group come from App.config.
-        private const string dsSenha = "senha123";
+        // The cpf and password given on the command line, else App.config's cpf and the seeded users' password
+        // (stubs/SqlServer/dados.xml); the system and group come from App.config.
+        private string nuCpf;
+        private string dsSenha = "senha123";
 
         private Usuario usuario;
 
-        public frmExemplo()
+        public frmExemplo(string[] args)
         {
             InitializeComponent();
+            if (args.Length > 0)
+            {
+                nuCpf = args[0];
+            }
+            if (args.Length > 1)
+            {
+                dsSenha = args[1];
+            }
         }
 
         private void frmExemplo_Shown(object sender, EventArgs e)
@@ -30,9 +40,9 @@ namespace _ixvivex.Dominus.Exemplo
             try
             {
                 AppConfiguracao cfg = new AppConfiguracao();
-                usuario = new Usuario(cfg.NuCpf, dsSenha, cfg.SqSistema, cfg.SqGrupoEmpresa);
+                usuario = new Usuario(nuCpf ?? cfg.NuCpf, dsSenha, cfg.SqSistema, cfg.SqGrupoEmpresa);
                 Escrever("Autenticado: " + (usuario.Autenticado ? "Sim" : "Não") + (usuario.Inativo ? " (inativo)" : ""));
-                if (!usuario.Autenticado)
+                if (!usuario.Autenticado || usuario.Inativo)
                 {
                     return;
                 }
@@ -94,6 +104,10 @@ namespace _ixvivex.Dominus.Exemplo
 
         private void btnGravarLog_Click(object sender, EventArgs e)
         {
+            if (usuario == null || !usuario.Autenticado || usuario.Inativo)
+            {
+                return;
+            }
             try
             {
                 GravarLog();
@@ -106,7 +120,7 @@ namespace _ixvivex.Dominus.Exemplo
 
         private void btnLog_Click(object sender, EventArgs e)
         {
-            if (usuario != null && usuario.Autenticado)
+            if (usuario != null && usuario.Autenticado && !usuario.Inativo)
             {
                 AbrirLog();
             }
