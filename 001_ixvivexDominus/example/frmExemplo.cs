@@ -22,6 +22,12 @@ namespace _ixvivex.Dominus.Exemplo
 
         private Usuario usuario;
 
+        // A refused login or a blocked (Inativo) user stops after the login: no Log, no frmLog.
+        private bool Entrou
+        {
+            get { return usuario != null && usuario.Autenticado && !usuario.Inativo; }
+        }
+
         public frmExemplo(string[] args)
         {
             InitializeComponent();
@@ -42,7 +48,7 @@ namespace _ixvivex.Dominus.Exemplo
                 AppConfiguracao cfg = new AppConfiguracao();
                 usuario = new Usuario(nuCpf ?? cfg.NuCpf, dsSenha, cfg.SqSistema, cfg.SqGrupoEmpresa);
                 Escrever("Autenticado: " + (usuario.Autenticado ? "Sim" : "Não") + (usuario.Inativo ? " (inativo)" : ""));
-                if (!usuario.Autenticado || usuario.Inativo)
+                if (!Entrou)
                 {
                     return;
                 }
@@ -104,7 +110,7 @@ namespace _ixvivex.Dominus.Exemplo
 
         private void btnGravarLog_Click(object sender, EventArgs e)
         {
-            if (usuario == null || !usuario.Autenticado || usuario.Inativo)
+            if (!Entrou)
             {
                 return;
             }
@@ -120,7 +126,7 @@ namespace _ixvivex.Dominus.Exemplo
 
         private void btnLog_Click(object sender, EventArgs e)
         {
-            if (usuario != null && usuario.Autenticado && !usuario.Inativo)
+            if (Entrou)
             {
                 AbrirLog();
             }
