@@ -162,8 +162,8 @@ namespace _ixvivex.Web
                 try
                 {
                     Stream stream = DownloadStream(webResponse);                    
-                    // The body is always decoded as UTF-7, whatever charset the response declares.
-                    using (StreamReader sr = new StreamReader(stream, Encoding.UTF7))
+                    // The body is decoded in the charset the response declares, ISO-8859-1 when it declares none.
+                    using (StreamReader sr = new StreamReader(stream, Encoding.GetEncoding(String.IsNullOrEmpty(webResponse.CharacterSet) ? "iso-8859-1" : webResponse.CharacterSet)))
                     {
                         string result = sr.ReadToEnd();
                         return result;
@@ -210,7 +210,7 @@ namespace _ixvivex.Web
 				try
 				{
 					Stream stream = DownloadStream(webResponse);					
-					using (StreamReader sr = new StreamReader(stream, Encoding.UTF7))
+					using (StreamReader sr = new StreamReader(stream, Encoding.GetEncoding(String.IsNullOrEmpty(webResponse.CharacterSet) ? "iso-8859-1" : webResponse.CharacterSet)))
 					{
 						string result = sr.ReadToEnd();
 						return result;

@@ -13,7 +13,7 @@ namespace Web.Tests
 {
     public class RequisicaoWebTests
     {
-        // /consulta redirects with a cookie, /resultado answers in gzip, /enviar echoes the form and the cookie.
+        // /consulta redirects with a cookie, /resultado answers in gzip and UTF-8, /enviar echoes the form and the cookie in ISO-8859-1.
         static void Atender(HttpListenerContext ctx)
         {
             HttpListenerRequest req = ctx.Request;
@@ -30,12 +30,12 @@ namespace Web.Tests
                 MemoryStream ms = new MemoryStream();
                 using (GZipStream gz = new GZipStream(ms, CompressionMode.Compress))
                 {
-                    byte[] texto = Encoding.ASCII.GetBytes("cnpj=" + req.QueryString["cnpj"]);
+                    byte[] texto = Encoding.UTF8.GetBytes("cnpj=" + req.QueryString["cnpj"] + ";Licitação+Preço");
                     gz.Write(texto, 0, texto.Length);
                 }
                 corpo = ms.ToArray();
                 resp.AddHeader("Content-Encoding", "gzip");
-                resp.ContentType = "text/html; charset=iso-8859-1";
+                resp.ContentType = "text/html; charset=utf-8";
             }
             else
             {
@@ -68,16 +68,16 @@ namespace Web.Tests
                 parametros["cnpj"] = "12345678000195";
                 Task<string> get = Task.Run(() => requisicao.Get(ref uri, ref contentType, parametros));
                 Assert.True(get == await Task.WhenAny(get, Task.Delay(20000)), "Get did not end on a gzip reply");
-                Assert.Equal("cnpj=12345678000195", await get);
+                Assert.Equal("cnpj=12345678000195;Licitação+Preço", await get);
                 Assert.Equal("/resultado?cnpj=12345678000195", uri.PathAndQuery);
-                Assert.Equal("text/html; charset=iso-8859-1", contentType);
+                Assert.Equal("text/html; charset=utf-8", contentType);
 
                 uri = new Uri("http://127.0.0.1:" + porta + "/enviar");
                 parametros = new NameValueCollection();
-                parametros["descricao"] = "Razão Social";
+                parametros["descricao"] = "Razão Social + Cia";
                 parametros["qtd"] = "2";
                 string post = requisicao.Post(ref uri, ref contentType, parametros);
-                Assert.Equal("application/x-www-form-urlencoded;Razão Social;2;sessao=abc123", post);
+                Assert.Equal("application/x-www-form-urlencoded;Razão Social + Cia;2;sessao=abc123", post);
                 Assert.Equal("text/plain", contentType);
             }
             finally
