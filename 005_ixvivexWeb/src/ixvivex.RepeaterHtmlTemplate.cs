@@ -252,11 +252,11 @@ namespace _ixvivex.Web
 
 										if (itensPorLote > 1)
 										{
-											strConteudo = replaceNaPosicao(strConteudo, "[" + key.ToString() + "]", getMaxWords(objInfo[k].GetValue(objLista[i], null).ToString(), maxWords), 1);
+											strConteudo = replaceNaPosicao(strConteudo, "[" + key.ToString() + "]", getMaxWords(objInfo[k].GetValue(objLista[i], null), maxWords), 1);
 										}
 										else
 										{
-											strConteudo = strConteudo.Replace("[" + key.ToString() + "]", getMaxWords(objInfo[k].GetValue(objLista[i], null).ToString(), maxWords));
+											strConteudo = strConteudo.Replace("[" + key.ToString() + "]", getMaxWords(objInfo[k].GetValue(objLista[i], null), maxWords));
 										}
 									}
 									else
@@ -456,7 +456,7 @@ namespace _ixvivex.Web
 												if (itensPorLote == 1)
 												{
 
-													strConteudo = strConteudo.Replace("[" + key.ToString() + "]", getMaxWords(objInfo[k].GetValue(objLista[i], null).ToString(), maxWords));
+													strConteudo = strConteudo.Replace("[" + key.ToString() + "]", getMaxWords(objInfo[k].GetValue(objLista[i], null), maxWords));
 												}
 												else
 												{

@@ -21,6 +21,11 @@ namespace Web.Tests
                 site.Pagina("Repeater.aspx?fonte=~/Templates/Simples.htm&qtd=2&palavras=2&tag=ul"));
             Assert.Equal("<tr><td>Papel <b>sulfite</b> A4 75 g</td><td>Caneta azul</td></tr><tr><td>Grampeador de mesa</td><td>[nome]</td></tr>",
                 site.Pagina("Repeater.aspx?fonte=~/Templates/Lote.htm&qtd=3&lote=2"));
+            // A word-limited property that holds null fills in as empty.
+            Assert.Equal("<li>Papel <b>sulfite</b> A4 75 g (UN ...)</li><li>Caneta azul ()</li>",
+                site.Pagina("Repeater.aspx?fonte=~/Templates/Simples.htm&qtd=2&palavrasUnidade=1"));
+            Assert.Equal("<tr><td>Papel <b>sulfite</b> A4 75 g</td><td>Caneta azul</td></tr><tr><td>Grampeador de mesa</td><td>[nome]</td></tr>",
+                site.Pagina("Repeater.aspx?fonte=~/Templates/Lote.htm&qtd=3&lote=2&palavrasUnidade=1"));
 
             int status;
             string contentType;
@@ -37,6 +42,8 @@ namespace Web.Tests
                 site.Pagina("Repeater.aspx?fonte=~/Templates/Customizado.xml&qtd=5"));
             Assert.Equal("<tr class=\"topo\"><td>Papel <b>sulfite</b> A4 75 g</td></tr><tr class=\"rodape\"><td>Caneta azul</td></tr>",
                 site.Pagina("Repeater.aspx?fonte=~/Templates/Customizado.xml&qtd=2"));
+            Assert.Equal("<tr class=\"topo\"><td>Papel <b>sulfite</b> A4 75 g</td></tr><tr class=\"rodape\"><td>Caneta azul</td></tr>",
+                site.Pagina("Repeater.aspx?fonte=~/Templates/Customizado.xml&qtd=2&palavrasUnidade=1"));
         }
 
         [Fact]

@@ -8,7 +8,7 @@
 		public string Unidade { get; set; }
 	}
 
-	// ?fonte=~/Templates/x&template=nome&qtd=n&lote=n&palavras=n&tag=ul&mapa=0
+	// ?fonte=~/Templates/x&template=nome&qtd=n&lote=n&palavras=n&palavrasUnidade=n&tag=ul&mapa=0
 	protected void Page_Load(object sender, EventArgs e)
 	{
 		string[] nomes = { "Papel <b>sulfite</b> A4 75 g", "Caneta azul", "Grampeador de mesa", "Clipe de aço", "Pasta suspensa" };
@@ -25,7 +25,10 @@
 				rep.Map("nome", "Nome", Convert.ToInt32(Request["palavras"]));
 			else
 				rep.Map("nome", "Nome");
-			rep.Map("unidade", "Unidade");
+			if (Request["palavrasUnidade"] != null)
+				rep.Map("unidade", "Unidade", Convert.ToInt32(Request["palavrasUnidade"]));
+			else
+				rep.Map("unidade", "Unidade");
 		}
 		rep.ItensPorLote = Convert.ToInt32(Request["lote"] ?? "1");
 		if (Request["tag"] != null)
