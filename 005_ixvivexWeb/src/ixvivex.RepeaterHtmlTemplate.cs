@@ -501,6 +501,7 @@ namespace _ixvivex.Web
 					}
 					catch (Exception)
 					{
+						throw;
 					} 
 				}
 			}

@@ -44,6 +44,12 @@ namespace Web.Tests
                 site.Pagina("Repeater.aspx?fonte=~/Templates/Customizado.xml&qtd=2"));
             Assert.Equal("<tr class=\"topo\"><td>Papel <b>sulfite</b> A4 75 g</td></tr><tr class=\"rodape\"><td>Caneta azul</td></tr>",
                 site.Pagina("Repeater.aspx?fonte=~/Templates/Customizado.xml&qtd=2&palavrasUnidade=1"));
+
+            // Three items need the item section, which this template lacks: the error reaches the page.
+            int status;
+            string contentType;
+            site.Pagina("Repeater.aspx?fonte=~/Templates/SemItem.xml&qtd=3", out status, out contentType);
+            Assert.Equal(500, status);
         }
 
         [Fact]
