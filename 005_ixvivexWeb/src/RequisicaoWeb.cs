@@ -113,8 +113,7 @@ namespace _ixvivex.Web
 		{
 			Stream destStream = new MemoryStream();
 			long lenght = webResponse.ContentLength;
-			// A length of -1 means the server sent no Content-Length; it is treated as 0 so the
-			// loop ends at end of stream.
+			// A length of -1 means the server sent no Content-Length; it is treated as 0.
 			if (lenght == -1)
 				lenght = 0;
 
