@@ -96,6 +96,7 @@ namespace _ixvivex.Web
 			Page page = HttpContext.Current.Handler as Page;
 			StreamReader sr = new StreamReader(page.Server.MapPath(sourceTemplate)); 
 			string templateRetorno = sr.ReadToEnd();
+			sr.Close();
 
 			layout = TipoLayout.MULTIPLO;
 
@@ -218,7 +219,7 @@ namespace _ixvivex.Web
 		/// </summary>
 		public void SetDataSource<T>(object dataSource)
 		{
-			T obj = Activator.CreateInstance<T>();
+			T obj = default(T);
 			List<T> objLista = (List<T>)dataSource;
 			System.Reflection.PropertyInfo[] objInfoLista = objLista.GetType().GetProperties();
 			StringBuilder sbConteudo = new StringBuilder();
@@ -592,11 +593,10 @@ namespace _ixvivex.Web
 				throw new Exception("É necessário efetuar o mapeamento do template Html.");
 			}
 
-			// The end tag is added only when a begin tag is set. Each call wraps the stored
-			// content again.
+			// The end tag is added only when a begin tag is set.
 			if (!String.IsNullOrEmpty(this.beginTag))
 			{
-				conteudoHTML = beginTag + conteudoHTML + endTag;
+				return beginTag + conteudoHTML + endTag;
 			}
 
 			return conteudoHTML;
