@@ -117,8 +117,8 @@ namespace _ixvivex.Web
 		}
 
 		/// <summary>
-		/// Sends to a single recipient address. Any failure is rethrown as a plain Exception that
-		/// keeps only the message, so the original type and stack trace are lost.
+		/// Sends to a single recipient address. Any failure is rethrown as a plain Exception with
+		/// the same message and the original exception as its InnerException.
 		/// </summary>
 		public void _ixvivexEnviar() 
 		{ 
@@ -138,13 +138,17 @@ namespace _ixvivex.Web
 				// marked up.
 				email.IsBodyHtml = true; 
 				System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient(servidorSMTP); 
-				smtp.Send(email); 
+				using (email)
+				using (smtp)
+				{
+					smtp.Send(email); 
+				}
 				
 			}  
 			catch(Exception ex) 
 			{ 
 				// lança exceção do catch 
-				throw new Exception(ex.Message); 
+				throw new Exception(ex.Message, ex); 
 			} 
 
 		} 
