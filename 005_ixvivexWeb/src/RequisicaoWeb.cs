@@ -201,6 +201,7 @@ namespace _ixvivex.Web
 
 				Stream requestStream = webRequest.GetRequestStream();
 				requestStream.Write(postBytes, 0, postBytes.Length);
+				requestStream.Close();
 
 				HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
 				uri = webResponse.ResponseUri;
