@@ -47,11 +47,21 @@ namespace _ixvivex.Funcoes
         /// <param name="sKey">Key</param>
         public static void DF(string sInputFilename, string sOutputFilename, string sKey)
         {
-            StreamWriter fsDecrypted = new StreamWriter(sOutputFilename);
-            string funcao = DFM(sInputFilename, sKey);
-            fsDecrypted.Write(funcao);
-            fsDecrypted.Flush();
-            fsDecrypted.Close();
+            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
+
+            DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
+            DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+
+            using (FileStream fsread = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read))
+            {
+                ICryptoTransform desdecrypt = DES.CreateDecryptor();
+                CryptoStream cryptostreamDecr = new CryptoStream(fsread, desdecrypt, CryptoStreamMode.Read);
+
+                using (FileStream fsDecrypted = new FileStream(sOutputFilename, FileMode.Create, FileAccess.Write))
+                {
+                    cryptostreamDecr.CopyTo(fsDecrypted);
+                }
+            }
         }
         /// <summary>
         /// Decrypt a File e retorna a string descriptografada.
@@ -66,12 +76,16 @@ namespace _ixvivex.Funcoes
             DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
             DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
 
-            FileStream fsread = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read);
-            ICryptoTransform desdecrypt = DES.CreateDecryptor();
-            CryptoStream cryptostreamDecr = new CryptoStream(fsread, desdecrypt, CryptoStreamMode.Read);
+            using (FileStream fsread = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read))
+            {
+                ICryptoTransform desdecrypt = DES.CreateDecryptor();
+                CryptoStream cryptostreamDecr = new CryptoStream(fsread, desdecrypt, CryptoStreamMode.Read);
 
-            StreamReader ssr = new StreamReader(cryptostreamDecr);
-            return ssr.ReadToEnd();
+                using (StreamReader ssr = new StreamReader(cryptostreamDecr))
+                {
+                    return ssr.ReadToEnd();
+                }
+            }
         }
     }
     #endregion

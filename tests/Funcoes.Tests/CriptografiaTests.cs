@@ -37,6 +37,14 @@ namespace Funcoes.Tests
                 SFile.DF(cifrado, saida, chave);
                 Assert.Equal("Relatório de notas\nlinha 2", File.ReadAllText(saida));
                 Assert.Equal("Relatório de notas\nlinha 2", SFile.DFM(cifrado, chave));
+
+                // The file DFM has read can be written again, and a binary file (a BOM, bytes that are
+                // no UTF-8) comes back byte for byte
+                byte[] binario = { 0xEF, 0xBB, 0xBF, 0x00, 0x80, 0xE3, 0xFF, 0x0D, 0x0A, 0x41 };
+                File.WriteAllBytes(entrada, binario);
+                SFile.EF(entrada, cifrado, chave);
+                SFile.DF(cifrado, saida, chave);
+                Assert.Equal(binario, File.ReadAllBytes(saida));
             }
             finally
             {
