@@ -584,7 +584,7 @@ namespace _ixvivex.Funcoes
                     int mod = soma % 11;
                     int diff = 11 - mod;
 
-                    digito1 = diff;
+                    digito1 = (mod == 0 || mod == 1) ? 0 : diff;
                     numero += digito1.ToString();
 
                     peso = 4;
@@ -757,7 +757,7 @@ namespace _ixvivex.Funcoes
 
                     dezena -= dez;
 
-                    digito1 = dezena - soma;
+                    digito1 = (dezena - soma) % 10;
 
                     cont = 3;
                     soma = 0;
@@ -904,7 +904,7 @@ namespace _ixvivex.Funcoes
                         mod = soma % 11;
                         diff = 11 - mod;
 
-                        int digito2 = diff;
+                        int digito2 = (mod == 0 || mod == 1) ? 0 : diff;
 
                         if (dig == digito2.ToString() + digito.ToString())
                         {
@@ -943,7 +943,7 @@ namespace _ixvivex.Funcoes
                         mod = soma % 10;
                         diff = 10 - mod;
 
-                        int digito2 = diff;
+                        int digito2 = (mod == 0) ? 0 : diff;
 
                         if (dig == digito2.ToString() + digito.ToString())
                         {

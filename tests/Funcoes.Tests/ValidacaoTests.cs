@@ -34,6 +34,11 @@ namespace Funcoes.Tests
             Assert.True(clsValidacao._ixvivexValidaInscricao("GO", "10.987.654-7"));
             Assert.False(clsValidacao._ixvivexValidaInscricao("DF", "08.300001.001-09"));
             Assert.False(clsValidacao._ixvivexValidaInscricao("SC", "251"));
+            // A check digit whose remainder gives 10 or 11 (mod 11) or 10 (mod 10) is 0
+            Assert.True(clsValidacao._ixvivexValidaInscricao("PR", "25826780-09"));
+            Assert.True(clsValidacao._ixvivexValidaInscricao("BA", "642002-08"));
+            Assert.True(clsValidacao._ixvivexValidaInscricao("BA", "551988-04"));
+            Assert.True(clsValidacao._ixvivexValidaInscricao("MG", "726.169.577/9409"));
         }
     }
 }
