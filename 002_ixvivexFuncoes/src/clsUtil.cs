@@ -200,9 +200,10 @@ namespace _ixvivex.Funcoes
         {
             // The value is cut to two decimals without rounding. For example, 12.345 becomes
             // 1234.5, then 1234, then 12.34. Math.Truncate goes toward zero, so -2.567 becomes
-            // -2.56.
+            // -2.56. The product is truncated as a decimal, which keeps 15 significant digits:
+            // 0.29 * 100 is 28.999999999999996 as a double but 29 as a decimal.
             valor *= 100;
-            valor = Math.Truncate(valor);
+            valor = (double)Math.Truncate((decimal)valor);
             valor /= 100;
             return valor;
         }

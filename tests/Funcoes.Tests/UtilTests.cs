@@ -37,6 +37,13 @@ namespace Funcoes.Tests
         }
 
         [Fact]
+        public void TruncarEmDuasCasas()
+        {
+            Assert.Equal(12.34, clsUtil._ixvivexTruncar(12.345));
+            Assert.Equal(0.29, clsUtil._ixvivexTruncar(0.29));
+        }
+
+        [Fact]
         public void DateDiffPorIntervalo()
         {
             DateTime inicio = new DateTime(2024, 1, 1);
