@@ -12,7 +12,11 @@ namespace _ixvivex.Funcoes
         {
             //Create DES crypt service provider, automatically generates key and IV.
             DESCryptoServiceProvider desCrypt = (DESCryptoServiceProvider)DESCryptoServiceProvider.Create();
-            return System.Text.Encoding.ASCII.GetString(desCrypt.Key);
+            //ASCII turns a byte above 127 into '?': each byte is kept to its 7 low bits.
+            byte[] chave = desCrypt.Key;
+            for (int i = 0; i < chave.Length; i++)
+                chave[i] &= 0x7F;
+            return System.Text.Encoding.ASCII.GetString(chave);
         }
         /// <summary>
         /// Encrypt a File

@@ -31,6 +31,11 @@ namespace Funcoes.Tests
                 File.WriteAllText(entrada, "Relatório de notas\nlinha 2");
                 string chave = SFile.GenerateKey();
                 Assert.Equal(8, chave.Length);
+                // No random byte above 127 comes out as '?' (about 128 of the 256 characters)
+                string chaves = "";
+                for (int i = 0; i < 32; i++)
+                    chaves += SFile.GenerateKey();
+                Assert.True(chaves.Split('?').Length < 16);
 
                 SFile.EF(entrada, cifrado, chave);
                 Assert.NotEqual(File.ReadAllBytes(entrada), File.ReadAllBytes(cifrado));
