@@ -27,15 +27,15 @@ namespace _ixvivex.Funcoes
 
                 CPF = _ixvivex.Funcoes.clsUtil._ixvivexRetiraChar(CPF);
 
-                String cpfF = CPF.Substring(0, 9);
-                String cpfS = CPF.Substring(9, 2);
-
                 if ((CPF.Length != 11) || (CPF == "11111111111") || (CPF == "22222222222") || (CPF == "33333333333") || (CPF == "44444444444") || (CPF == "55555555555") || (CPF == "55555555555") || (CPF == "66666666666") || (CPF == "77777777777") || (CPF == "88888888888") || (CPF == "99999999999") || (CPF == "00000000000"))
                 {
                     return false;
                 }
                 else
                 {
+                    String cpfF = CPF.Substring(0, 9);
+                    String cpfS = CPF.Substring(9, 2);
+
                     int soma = 0;
                     int i;
                     for (i = 0; i < 9; i++)

@@ -12,7 +12,7 @@ namespace Funcoes.Tests
             Assert.True(clsValidacao._ixvivexValidaCPF("529.982.247-25"));
             Assert.False(clsValidacao._ixvivexValidaCPF("529.982.247-24"));
             Assert.False(clsValidacao._ixvivexValidaCPF("111.111.111-11"));
-            Assert.Throws<Exception>(() => clsValidacao._ixvivexValidaCPF("123"));
+            Assert.False(clsValidacao._ixvivexValidaCPF("123"));
         }
 
         [Fact]
