@@ -26,22 +26,22 @@ namespace _ixvivex.Funcoes
         /// <param name="sKey">Encrypting Key</param>
         public static void EF(string sInputFilename, string sOutputFilename, string sKey)
         {
-            FileStream fsInput = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read);
-            FileStream fsEncrypted = new FileStream(sOutputFilename, FileMode.Create, FileAccess.Write);
-            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
+            using (FileStream fsInput = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read))
+            using (FileStream fsEncrypted = new FileStream(sOutputFilename, FileMode.Create, FileAccess.Write))
+            {
+                DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
 
-            DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
-            DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+                DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
+                DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
 
-            ICryptoTransform desencrypt = DES.CreateEncryptor();
-            CryptoStream cryptostream = new CryptoStream(fsEncrypted, desencrypt, CryptoStreamMode.Write);
+                ICryptoTransform desencrypt = DES.CreateEncryptor();
+                CryptoStream cryptostream = new CryptoStream(fsEncrypted, desencrypt, CryptoStreamMode.Write);
 
-            byte[] bytearrayinput = new byte[fsInput.Length];
-            fsInput.Read(bytearrayinput, 0, bytearrayinput.Length);
-            cryptostream.Write(bytearrayinput, 0, bytearrayinput.Length);
-            cryptostream.Close();
-            fsInput.Close();
-            fsEncrypted.Close();
+                byte[] bytearrayinput = new byte[fsInput.Length];
+                fsInput.Read(bytearrayinput, 0, bytearrayinput.Length);
+                cryptostream.Write(bytearrayinput, 0, bytearrayinput.Length);
+                cryptostream.Close();
+            }
         }
         /// <summary>
         /// Decrypt a File
