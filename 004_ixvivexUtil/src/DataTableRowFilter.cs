@@ -34,10 +34,9 @@ namespace _ixvivex.Util
 
                 if (ptrIndexPrefix != -1)
                 {
-                    // Scanning stops at a comma or a space, so a column name at the very end of
-                    // the filter string with neither after it runs past the last character and
-                    // throws.
-                    while (filtros[ptrIndexPrefix] != ',' && filtros[ptrIndexPrefix] != ' ')
+                    // Scanning stops at the first character that cannot be part of a column name,
+                    // such as a space, a comma or an operator, or at the end of the filter string.
+                    while (ptrIndexPrefix < filtros.Length && (char.IsLetterOrDigit(filtros[ptrIndexPrefix]) || filtros[ptrIndexPrefix] == '_'))
                     {
                         sbConsulta.Append(filtros[ptrIndexPrefix]);
                         ptrIndexPrefix++;
@@ -54,13 +53,15 @@ namespace _ixvivex.Util
             string[] colunas = (string[])listFiltros.ToArray(typeof(string));
             int rowCount = dt.Rows.Count;
 
-            // The AI columns are added only when the first one is absent, so a second call on the
-            // same table reuses the copies made the first time.
-            if ((colunas.Length > 0) && (colunas[0].Length > 0) && (!dt.Columns.Contains(colunas[0] + "AI"))) 
+            // Each AI column is added only when absent, so a later call on the same table reuses
+            // the copies made before, and a column named twice is added once.
+            if ((colunas.Length > 0) && (colunas[0].Length > 0)) 
             {
                 
                 for (int i = 0; i < colunas.Length; i++)
                 {
+                    if (dt.Columns.Contains(colunas[i] + "AI"))
+                        continue;
                     DataColumn dc = new DataColumn(colunas[i] + "AI", typeof(string));
                     dt.Columns.Add(dc);
                     for (int j = 0; j < rowCount; j++)
@@ -73,11 +74,9 @@ namespace _ixvivex.Util
 
             for (int i = 0; i < colunas.Length; i++)
             {
-                // Each column name is located by its first occurrence in the untouched filter, and
-                // "AI" is inserted directly after it; for example "nm_cliente LIKE 'a%'" becomes
-                // "nm_clienteAI LIKE 'a%'".
-                int ptrFiltro = filtroOrigin.IndexOf(colunas[i])+ colunas[i].Length;
-                filtroOrigin = filtroOrigin.Insert(ptrFiltro,"AI");
+                // Every occurrence of each column name, as a whole name, gets "AI" directly after
+                // it; for example "nm_cliente LIKE 'a%'" becomes "nm_clienteAI LIKE 'a%'".
+                filtroOrigin = Regex.Replace(filtroOrigin, @"\b" + colunas[i] + @"\b", colunas[i] + "AI");
             }
             dt.DefaultView.RowFilter = filtroOrigin;
         }

@@ -38,6 +38,30 @@ namespace Util.Tests
             DataTableRowFilter.Filter("nm_municipio LIKE 'são%' OR sg_uf = 'DF'", dt);
             Assert.Equal(2, dt.DefaultView.Count);
             Assert.Equal(3, dt.Columns.Count);
+
+            // A column name right before its operator, or at the end of the filter.
+            DataTableRowFilter.Filter("nm_municipio='Brasília'", dt);
+            Assert.Equal("Brasília", dt.DefaultView[0]["nm_municipio"]);
+            DataTableRowFilter.Filter("'agua boa' = nm_municipio", dt);
+            Assert.Equal("Água Boa", dt.DefaultView[0]["nm_municipio"]);
+
+            // A column named twice, a later call naming other columns, and a column whose name
+            // begins with another's.
+            DataTable dtUsuario = new DataTable();
+            dtUsuario.Columns.Add("nm_usuario");
+            dtUsuario.Columns.Add("nm_usuarioAlteracao");
+            dtUsuario.Columns.Add("ds_setor");
+            dtUsuario.Rows.Add("João Silva", "Maria Souza", "Compras");
+            dtUsuario.Rows.Add("Maria Souza", "João Silva", "Vendas");
+            dtUsuario.Rows.Add("José Santos", "José Santos", "Compras");
+
+            DataTableRowFilter.Filter("nm_usuario LIKE 'joão%' OR nm_usuario LIKE 'maria%'", dtUsuario);
+            Assert.Equal(2, dtUsuario.DefaultView.Count);
+            DataTableRowFilter.Filter("nm_usuario LIKE 'jose%' OR ds_setor = 'vendas'", dtUsuario);
+            Assert.Equal(2, dtUsuario.DefaultView.Count);
+            DataTableRowFilter.Filter("nm_usuarioAlteracao LIKE 'maria%' AND nm_usuario LIKE 'joao%'", dtUsuario);
+            Assert.Equal(1, dtUsuario.DefaultView.Count);
+            Assert.Equal("João Silva", dtUsuario.DefaultView[0]["nm_usuario"]);
         }
 
         [Fact]
