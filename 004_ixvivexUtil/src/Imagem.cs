@@ -349,10 +349,10 @@ namespace _ixvivex.Util
             int largura = 0;
             if (manterProporcao)
             {
-                // With proportion kept, the smaller of the two limits is fixed and the other side
-                // follows the aspect ratio. Example: a 800x600 image with limits 400x300 sets
-                // height 300 and width round(300 * 800/600) = 400.
-                if (maxLargura > maxAltura)
+                // With proportion kept, the side that reaches its limit first is fixed and the other
+                // side follows the aspect ratio, so the result fits the limits. Example: a 1000x100
+                // image with limits 400x300 sets width 400 and height round(400 * 100/1000) = 40.
+                if (imagem.Width * maxAltura < imagem.Height * maxLargura)
                 {
                     altura = maxAltura;
                     largura = (int)Math.Round(altura * (imagem.Width / (double)imagem.Height));
@@ -452,9 +452,8 @@ namespace _ixvivex.Util
         public void Salvar(Stream stream)
         {
             // The format comes from the original address; an image read from a stream or byte
-            // array has no address, so that case depends on obterFormato's handling of a null
-            // name.
-            Salvar(stream, obterFormato(arquivoOriginal));
+            // array has no address, so it takes obterFormato's fallback, JPEG.
+            Salvar(stream, obterFormato(arquivoOriginal ?? ""));
         }
 
         /// <summary>

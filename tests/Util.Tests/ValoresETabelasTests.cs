@@ -111,6 +111,26 @@ namespace Util.Tests
                     Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, jpg.RawFormat.Guid);
 
                 Assert.Throws<System.Exception>(() => new Imagem(Path.Combine(pasta, "naoexiste.png")));
+
+                // An image read from bytes, resized within limits of another proportion, saved to
+                // a stream without a format.
+                Imagem larga = new Imagem(File.ReadAllBytes(original));
+                larga.Redimensionar(30, 20);
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    larga.Salvar(ms);
+                    ms.Position = 0;
+                    using (Image salva = Image.FromStream(ms))
+                    {
+                        Assert.Equal(new Size(30, 15), salva.Size);
+                        Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, salva.RawFormat.Guid);
+                    }
+                }
+                larga.Girar(Imagem.ImagemEnum.Angulo.G90);
+                larga.Redimensionar(10, 12);
+                larga.Salvar(Path.Combine(pasta, "alta.png"));
+                using (Image alta = Image.FromFile(Path.Combine(pasta, "alta.png")))
+                    Assert.Equal(new Size(6, 12), alta.Size);
             }
             finally
             {
