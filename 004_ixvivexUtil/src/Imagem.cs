@@ -83,8 +83,10 @@ namespace _ixvivex.Util
                     requisicao = WebRequest.Create(endereco);
                     // The request sends the current Windows credentials to the address.
                     requisicao.UseDefaultCredentials = true;
-                    Bitmap imgOriginal = (Bitmap)System.Drawing.Image.FromStream(requisicao.GetResponse().GetResponseStream());
+                    WebResponse resposta = requisicao.GetResponse();
+                    Bitmap imgOriginal = (Bitmap)System.Drawing.Image.FromStream(resposta.GetResponseStream());
                     abrirArquivo(ref imgOriginal);
+                    resposta.Close();
                     // abrirArquivo has already disposed this bitmap, so this second Dispose acts
                     // on an object that is already disposed.
                     imgOriginal.Dispose();
@@ -201,6 +203,7 @@ namespace _ixvivex.Util
                 imgMarcaDagua.MakeTransparent(corTransparencia);
             }
             Traçado.DrawImage(imgMarcaDagua, x, y, largura, altura);
+            Traçado.Dispose();
             imgMarcaDagua.Dispose();
         }
         /// <summary>
@@ -282,7 +285,8 @@ namespace _ixvivex.Util
             // This DrawImage overload copies the source rectangle at its pixel size onto the new
             // bitmap at 0,0, with no scaling.
             traçado.DrawImage(imagem, 0, 0, recorte, GraphicsUnit.Pixel);
-            imagem = new Bitmap(largura, altura);
+            traçado.Dispose();
+            imagem.Dispose();
             imagem = imgNova;
         }
         /// <summary>
@@ -392,6 +396,8 @@ namespace _ixvivex.Util
             Graphics traçado = Graphics.FromImage(imgNova);
             // DrawImage with a destination rectangle scales the whole image into the new size.
             traçado.DrawImage(imagem, recorte);
+            traçado.Dispose();
+            imagem.Dispose();
             imagem = imgNova;
         }
         /// <summary>
