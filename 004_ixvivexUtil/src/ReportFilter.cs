@@ -47,7 +47,7 @@ namespace _ixvivex.Util
                     DateTime x;
                     for (int i = 0; i < this.dtFiltro.Rows.Count; i++) 
                     {
-                        string value = this.dtFiltro.Rows[i]["ValueMember"].ToString();
+                        string value = this.dtFiltro.Rows[i]["DataValue"].ToString();
                         if (value.IndexOf("|") >= 0 || DateTime.TryParse(value, out x))
                         {
                             return true;
@@ -187,13 +187,14 @@ namespace _ixvivex.Util
         }
 
         /// <summary>
-        /// Both boxes are checked whichever raised the event, so the item is ticked only while both
-        /// hold a date.
+        /// Both boxes are checked whichever raised the event, so a "between" item is ticked only
+        /// while both hold a date; a single date item needs only the first box.
         /// </summary>
         private void mskData_TextChanged(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(Funcoes.RetiraMascara(this.mskData.Text)) &&
-                !string.IsNullOrEmpty(Funcoes.RetiraMascara(this.mskData2.Text)))
+                (this.dtTags.Rows[this.chkTags.SelectedIndex]["DataType"].ToString().ToLower() != "between" ||
+                !string.IsNullOrEmpty(Funcoes.RetiraMascara(this.mskData2.Text))))
             {
                 this.chkTags.SetItemChecked(this.chkTags.SelectedIndex, true);
             }
@@ -632,6 +633,12 @@ namespace _ixvivex.Util
                             this.rdSim.Checked = bool.Parse(rowSelecionada[0]["DataValue"].ToString());
                             this.rdNao.Checked = !bool.Parse(rowSelecionada[0]["DataValue"].ToString());
                         }
+                        else
+                        {
+                            // With no stored value neither button stays checked from the field shown
+                            // before.
+                            this.rdSim.Checked = this.rdNao.Checked = false;
+                        }
                         break;
 
                     case "combobox":
@@ -870,9 +877,13 @@ namespace _ixvivex.Util
 
         private void rdSim_CheckedChanged(object sender, EventArgs e)
         {
+            // Only the button that becomes checked stores its value; the one that is unchecked
+            // beside it, or by clearing a field with no stored value, stores nothing.
+            if (!((RadioButton)sender).Checked)
+                return;
+
             string valueMember = this.dtTags.Rows[this.chkTags.SelectedIndex]["ValueMember"].ToString();
-            // The value depends on which button raised the event, not on its Checked state. Both
-            // buttons share this handler.
+            // The value depends on which button raised the event. Both buttons share this handler.
             string result = ((RadioButton)sender).Name == "rdSim" ? "True" : "False";
 
             DataRow[] dr = this.dtFiltro.Select("ValueMember = '" + valueMember + "'");

@@ -47,8 +47,9 @@ namespace Util.Tests
             string arquivo = Funcoes.getPathByAssembly() + "ReportFilter.xml";
             File.WriteAllText(arquivo,
                 "<Filtros><Configuration><Software>Dominus</Software></Configuration>" +
-                "<Filter><Report>relTeste.frx</Report><DisplayMember>Ano,Nome,Período</DisplayMember>" +
-                "<ValueMember>ano,nm_usuario,dt_periodo</ValueMember><DataType>int,string,between</DataType></Filter></Filtros>");
+                "<Filter><Report>relTeste.frx</Report><DisplayMember>Ano,Nome,Período,Data,Ativo,Pago</DisplayMember>" +
+                "<ValueMember>ano,nm_usuario,dt_periodo,dt_log,fl_ativo,fl_pago</ValueMember>" +
+                "<DataType>int,string,between,datetime,boolean,boolean</DataType></Filter></Filtros>");
             try
             {
                 Assert.True(ReportFilter.FilterContains("relTeste.frx"));
@@ -64,12 +65,19 @@ namespace Util.Tests
                     MaskedTextBox mskInteiro = Formularios.Controle<MaskedTextBox>(frm, "mskInteiro");
                     txtData mskData = Formularios.Controle<txtData>(frm, "mskData");
                     txtData mskData2 = Formularios.Controle<txtData>(frm, "mskData2");
+                    RadioButton rdSim = Formularios.Controle<RadioButton>(frm, "rdSim");
+                    RadioButton rdNao = Formularios.Controle<RadioButton>(frm, "rdNao");
                     Button btnOk = Formularios.Controle<Button>(frm, "btnOk");
-                    Assert.Equal(3, chkTags.Items.Count);
+                    Assert.Equal(6, chkTags.Items.Count);
 
                     Assert.Equal(0, chkTags.SelectedIndex);
                     mskInteiro.Text = "2024";
                     Assert.True(chkTags.GetItemChecked(0));
+
+                    chkTags.Focus();
+                    chkTags.SelectedIndex = 3;
+                    mskData.Text = "15/03/2024";
+                    Assert.True(chkTags.GetItemChecked(3));
 
                     chkTags.Focus();
                     chkTags.SelectedIndex = 2;
@@ -79,16 +87,29 @@ namespace Util.Tests
                     mskData2.Focus();
                     mskData2.Text = "31/01/2024";
                     Assert.True(chkTags.GetItemChecked(2));
+
+                    // The second yes/no field opens with neither button left from the first.
+                    chkTags.Focus();
+                    chkTags.SelectedIndex = 4;
+                    rdSim.Checked = true;
+                    Assert.True(chkTags.GetItemChecked(4));
+                    chkTags.SelectedIndex = 5;
+                    Assert.False(rdSim.Checked || rdNao.Checked || chkTags.GetItemChecked(5));
+                    rdNao.Checked = true;
                     btnOk.Focus();
 
                     btnOk.PerformClick();
 
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
-                    Assert.Equal(2, frm.ResultCollection.Count);
+                    Assert.Equal(5, frm.ResultCollection.Count);
                     Assert.Equal("ano", frm.ResultCollection[0].FieldName);
                     Assert.Equal("2024", frm.ResultCollection[0].FieldValue);
                     Assert.Equal("dt_periodo", frm.ResultCollection[1].FieldName);
                     Assert.Equal("01/01/2024|31/01/2024", frm.ResultCollection[1].FieldValue);
+                    Assert.Equal("15/03/2024", frm.ResultCollection[2].FieldValue);
+                    Assert.Equal("True", frm.ResultCollection[3].FieldValue);
+                    Assert.Equal("False", frm.ResultCollection[4].FieldValue);
+                    Assert.True(frm.UsouAlgumaData);
                     Assert.Null(ReportFilter.getReportFilterResultByField(frm.ResultCollection, "nm_usuario"));
                 }
             }
