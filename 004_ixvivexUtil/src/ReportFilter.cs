@@ -862,6 +862,8 @@ namespace _ixvivex.Util
                                 }
                             }
 
+                            frm.Dispose();
+
                             // Only the first matching type is opened.
                             break;
                         }
