@@ -29,9 +29,9 @@ namespace _ixvivex.Util
         {
             get
             {
-                // Values that were never assigned are null rather than empty, so a new instance
-                // reports true until Clear is called.
-                if (fieldValue != "" || fieldName != "")
+                // Values that were never assigned are null, and count as empty like the values
+                // Clear leaves.
+                if (!string.IsNullOrEmpty(fieldValue) || !string.IsNullOrEmpty(fieldName))
                     return true;
                 return false;
             }
