@@ -10,7 +10,7 @@ namespace _ixvivex.Util
     public class ValorPorExtenso
     {
         private ArrayList numeroLista;
-        private int num;
+        private long num;
         /// <summary>
         /// Row index is the group position: 0 is the centavos, 1 the units, 2 thousands and so on;
         /// column 0 is singular and column 1 plural.
@@ -55,11 +55,11 @@ namespace _ixvivex.Util
         public void SetNumero(decimal dec)
         {
             // The amount is rounded to cents and converted to an integer count of cents;
-            // Convert.ToInt32 throws for amounts above about 21 million.
+            // Convert.ToInt64 throws for amounts above about 92 quadrillion.
             dec = decimal.Round(dec, 2);
             dec *= 100;
 
-            num = Convert.ToInt32(dec);
+            num = Convert.ToInt64(dec);
             numeroLista.Clear();
             // Zero is stored as two zero groups so ToString still finds a centavos group and a
             // units group.
@@ -83,9 +83,9 @@ namespace _ixvivex.Util
 
         private void AddRemainder(int divisor)
         {
-            int division = num / divisor;
+            long division = num / divisor;
             int remainder =
-            num % divisor;
+            (int)(num % divisor);
 
             numeroLista.Add(remainder);
             num = division;
