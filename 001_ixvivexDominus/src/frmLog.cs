@@ -73,8 +73,8 @@ namespace _ixvivex.Dominus
         {
             // The placeholder text must never become a filter. The same literal is used in the
             // Enter and Leave handlers and as the designer's initial text, so all of them must
-            // change together.
-            if (txtBuscarUsuario.Text != "Pesquise aqui")
+            // change together. Before the first search DtLog has no columns to filter.
+            if (txtBuscarUsuario.Text != "Pesquise aqui" && DtLog.Columns.Count > 0)
             {
                 // The term is pasted between quotes inside a RowFilter LIKE pattern. Without
                 // escaping, a quote or bracket typed by the user would end the pattern early.

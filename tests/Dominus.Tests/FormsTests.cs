@@ -96,6 +96,8 @@ namespace Dominus.Tests
         private static void BuscarComFiltro()
         {
             frmLog frm = AbrirLog();
+            // Typing in the quick search before any search has nothing to filter.
+            Campo<TextBox>(frm, "txtBuscarUsuario").Text = "Maria";
             EscolherOperacao(frm, "Empenho");
             Panel pFiltros = Campo<Panel>(frm, "pFiltros");
 
