@@ -566,14 +566,12 @@ namespace _ixvivex.Dominus
                 DataTable dt = new DataTable("Authentication");
                 dt.Columns.Add("sqGrupoEmpresa");
                 dt.Columns.Add("nuCpf");
-                dt.Columns.Add("dsSenha");
                 dt.Columns.Add("sgUf");
                 dt.Columns.Add("nuCnpj");
                 clsCriptografia obj_Cripto = new clsCriptografia();
                 DataRow dr = dt.NewRow();
                 dr["sqGrupoEmpresa"] = obj_Cripto._ixvivexCriptografa(sqGrupoEmpresa.ToString());
                 dr["nuCpf"] = obj_Cripto._ixvivexCriptografa(nuCpf);
-                dr["dsSenha"] = obj_Cripto._ixvivexCriptografa(dsSenha);
                 dr["sgUf"] = obj_Cripto._ixvivexCriptografa(sgUf);
                 dr["nuCnpj"] = obj_Cripto._ixvivexCriptografa(nuCnpj);
                 dt.Rows.Add(dr);

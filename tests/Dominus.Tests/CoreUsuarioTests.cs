@@ -124,7 +124,8 @@ public class CoreUsuarioTests
         clsCriptografia cripto = new clsCriptografia();
         Assert.NotEqual("52998224725", linha["nuCpf"]);
         Assert.Equal("52998224725", cripto._ixvivexDescriptografa(linha["nuCpf"].ToString()));
-        Assert.Equal("senha123", cripto._ixvivexDescriptografa(linha["dsSenha"].ToString()));
+        // The password is not kept in the file, whose key ships with the program.
+        Assert.False(ds.Tables["Authentication"].Columns.Contains("dsSenha"));
         Assert.Equal("1", cripto._ixvivexDescriptografa(linha["sqGrupoEmpresa"].ToString()));
         Assert.Equal("SE", cripto._ixvivexDescriptografa(linha["sgUf"].ToString()));
         Assert.Equal("12345678000195", cripto._ixvivexDescriptografa(linha["nuCnpj"].ToString()));
