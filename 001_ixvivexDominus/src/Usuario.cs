@@ -623,6 +623,10 @@ namespace _ixvivex.Dominus
             try
             {
                 clsAcessoDados obj_Acesso = new clsAcessoDados();
+                if (!String.IsNullOrEmpty(busca))
+                {
+                    obj_Acesso._ixvivexAddParametro("@busca", SqlDbType.VarChar, busca);
+                }
                 if (sq_grupoempresa != null)
                 {
                     obj_Acesso._ixvivexAddParametro("@sq_grupoempresa", SqlDbType.Int, Int32.Parse(sq_grupoempresa));
