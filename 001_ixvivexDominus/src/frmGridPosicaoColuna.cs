@@ -124,16 +124,17 @@ namespace _ixvivex.Dominus
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The list position becomes DisplayIndex, starting at 0. Setting DisplayIndex shifts
-            // the other columns, so assignments run from first row to last. Mono's setter does not
-            // shift them, so there each column in turn is sent past the last slot instead.
+            // From first row to last, each listed column in turn is sent to the last slot, so the
+            // listed columns end in the list's order after the frozen and hidden ones, which the
+            // list leaves out. Setting DisplayIndex shifts the other columns; Mono's setter does
+            // not shift them, so there the column is sent past the last slot instead.
             for (int i = 0; i < this.dtColuna.Rows.Count; i++)
             {
                 foreach (DataGridViewColumn coluna in gridConsulta.Columns)
                 {
                     if (this.dtColuna.Rows[i]["nmColuna"].ToString() == coluna.Name)
                     {
-                        coluna.DisplayIndex = Type.GetType("Mono.Runtime") != null ? gridConsulta.Columns.Count : i;
+                        coluna.DisplayIndex = Type.GetType("Mono.Runtime") != null ? gridConsulta.Columns.Count : gridConsulta.Columns.Count - 1;
                     }
                 }
             }
