@@ -1963,7 +1963,8 @@ namespace _ixvivex.Dominus
         {
             // Strips the one-character suffix added by CriarAba and looks up the grid with the
             // other suffix, so scrolling ENDERECO1 moves ENDERECO2 and the reverse. A grid with no
-            // twin on the form is left alone.
+            // twin on the form is left alone, and a twin with no row at the index shown first is
+            // left at its vertical position.
             string componetName = ((DataGridView)sender).Name;
             string nomerComp = componetName.Substring(0, componetName.Length - 1);
             if (componetName.Substring(componetName.Length - 1, 1) == "1")
@@ -1972,14 +1973,20 @@ namespace _ixvivex.Dominus
                 {
                     DataGridView grid = (DataGridView)this.Controls.Find(nomerComp + "2", true)[0];
                     grid.HorizontalScrollingOffset = ((DataGridView)sender).HorizontalScrollingOffset;
-                    grid.FirstDisplayedScrollingRowIndex = ((DataGridView)sender).FirstDisplayedScrollingRowIndex;
+                    if (((DataGridView)sender).FirstDisplayedScrollingRowIndex < grid.RowCount)
+                    {
+                        grid.FirstDisplayedScrollingRowIndex = ((DataGridView)sender).FirstDisplayedScrollingRowIndex;
+                    }
                 }
             }
             else if (this.Controls.Find(nomerComp + "1", true).Length > 0)
             {
                 DataGridView grid = (DataGridView)this.Controls.Find(nomerComp + "1", true)[0];
                 grid.HorizontalScrollingOffset = ((DataGridView)sender).HorizontalScrollingOffset;
-                grid.FirstDisplayedScrollingRowIndex = ((DataGridView)sender).FirstDisplayedScrollingRowIndex;
+                if (((DataGridView)sender).FirstDisplayedScrollingRowIndex < grid.RowCount)
+                {
+                    grid.FirstDisplayedScrollingRowIndex = ((DataGridView)sender).FirstDisplayedScrollingRowIndex;
+                }
             }
         }
         /// <summary>
