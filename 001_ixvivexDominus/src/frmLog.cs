@@ -1171,12 +1171,12 @@ namespace _ixvivex.Dominus
                         {
                             if (ctr2 is RadioButton)
                             {
-                                if (((RadioButton)ctr2).Checked == true && ((RadioButton)ctr2).Text.Contains("SIM"))
+                                if (((RadioButton)ctr2).Checked == true && ((RadioButton)ctr2).Name.Contains("FiltroSim"))
                                 {
                                     campos.Add("sim");
                                     break;
                                 }
-                                else if (((RadioButton)ctr2).Checked == true && ((RadioButton)ctr2).Text.Contains("NAO"))
+                                else if (((RadioButton)ctr2).Checked == true && ((RadioButton)ctr2).Name.Contains("FiltroNao"))
                                 {
                                     campos.Add("nao");
                                     break;
