@@ -2038,7 +2038,8 @@ namespace _ixvivex.Dominus
         /// panel is built by GetCamposLogadosPai from its own log's field list. Index i therefore
         /// names the same field on both sides only while both logs store the same nm_campos list in
         /// the same order, and the casts on p2 assume the same control type at each index. A
-        /// differing value paints both controls salmon with white text.
+        /// differing value paints both controls salmon with white text; for a flag, both group
+        /// boxes.
         /// </summary>
         private void CompareCampos(Panel p1, Panel p2)
         {
@@ -2068,8 +2069,12 @@ namespace _ixvivex.Dominus
                 {
                     foreach (Control ctrl in p1.Controls[i].Controls)
                     {
-                        if (ctrl is RadioButton && ((((RadioButton)ctrl).Checked == true && ((RadioButton)ctrl).Text.Contains("SIM")) || (((RadioButton)ctrl).Checked == true && ((RadioButton)ctrl).Text.Contains("NAO"))))
+                        if (ctrl is RadioButton && ((RadioButton)ctrl).Checked != ((RadioButton)p2.Controls[i].Controls[ctrl.Name]).Checked)
                         {
+                            p1.Controls[i].BackColor = Color.FromArgb(250, 128, 114);
+                            p1.Controls[i].ForeColor = Color.White;
+                            p2.Controls[i].BackColor = Color.FromArgb(250, 128, 114);
+                            p2.Controls[i].ForeColor = Color.White;
                             break;
                         }
                     }
