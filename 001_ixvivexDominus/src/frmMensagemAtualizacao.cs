@@ -25,6 +25,10 @@ namespace _ixvivex.Dominus
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                TimerRelease.Instance.AtualizacaoAdiada -= new TimerRelease.AtualizacaoAdiadaEventHandler(this.metodoExecutado);
+            }
             base.Dispose(disposing);
         }
 
@@ -107,9 +111,11 @@ namespace _ixvivex.Dominus
             this.nmSistema = nmSistema;
             this.parametros = parametros;
             this.lblTitulo.Text = "Atualização do " + this.nmSistema;
-            // Anchors the borderless pop-up to the bottom-right of the working area using only its
-            // width and height, e.g. a 1920x1040 area and a 372x172 form give (1548, 868).
-            base.Location = new Point(Screen.GetWorkingArea(this).Width - base.Width, Screen.GetWorkingArea(this).Height - base.Height);
+            // Anchors the borderless pop-up to the bottom-right of the working area, e.g. a
+            // 1920x1040 area at (0, 0) and a 372x172 form give (1548, 868). Location counts only
+            // with a manual start position.
+            base.StartPosition = FormStartPosition.Manual;
+            base.Location = new Point(Screen.GetWorkingArea(this).Right - base.Width, Screen.GetWorkingArea(this).Bottom - base.Height);
             TimerRelease.Instance.AtualizacaoAdiada += new TimerRelease.AtualizacaoAdiadaEventHandler(this.metodoExecutado);
         }
 

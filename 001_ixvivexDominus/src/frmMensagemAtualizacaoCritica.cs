@@ -38,9 +38,11 @@ namespace _ixvivex.Dominus
 
             lblTitulo.Text = "Atualização do " + this.nmSistema;
 
-            // Places the form at the bottom-right of the working area.
-            Location = new Point(Screen.GetWorkingArea(this).Width - Width,
-                          Screen.GetWorkingArea(this).Height - Height);
+            // Places the form at the bottom-right of the working area. Location counts only with a
+            // manual start position.
+            StartPosition = FormStartPosition.Manual;
+            Location = new Point(Screen.GetWorkingArea(this).Right - Width,
+                          Screen.GetWorkingArea(this).Bottom - Height);
         }
 
         #endregion Constructors
