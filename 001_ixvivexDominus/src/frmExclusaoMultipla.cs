@@ -346,6 +346,10 @@ namespace _ixvivex.Dominus
             {
                 components.Dispose();
             }
+            if (disposing && paginas != null)
+            {
+                paginas.Selecting -= new TabControlCancelEventHandler(paginas_Selecting);
+            }
             base.Dispose(disposing);
         }
 
