@@ -217,20 +217,24 @@ namespace _ixvivex.Dominus
         public static void CriptografarConfig()
         {
             // The provider is registered only for the duration of this call and removed at the
-            // end.
+            // end, also when protecting or saving throws.
             _alriRiaSecurityProvider.Add();
-
-            Configuration configuration = ConfigurationManager.OpenExeConfiguration(Assembly.GetEntryAssembly().Location);
-            // Protects the connectionStrings section once. Later calls find it already protected
-            // and change nothing.
-            if (configuration.HasFile && !configuration.ConnectionStrings.SectionInformation.IsProtected)
+            try
             {
-                configuration.ConnectionStrings.SectionInformation.ProtectSection("alriRiaSecurityProvider");
+                Configuration configuration = ConfigurationManager.OpenExeConfiguration(Assembly.GetEntryAssembly().Location);
+                // Protects the connectionStrings section once. Later calls find it already protected
+                // and change nothing.
+                if (configuration.HasFile && !configuration.ConnectionStrings.SectionInformation.IsProtected)
+                {
+                    configuration.ConnectionStrings.SectionInformation.ProtectSection("alriRiaSecurityProvider");
 
-                configuration.Save();
+                    configuration.Save();
+                }
             }
-
-            _alriRiaSecurityProvider.Remove();
+            finally
+            {
+                _alriRiaSecurityProvider.Remove();
+            }
         }
     }
 }
