@@ -32,7 +32,8 @@ namespace Licitari
         /// </summary>
         string cdMunicipio;
         /// <summary>
-        /// True while a state has been chosen and its city list has not been loaded yet.
+        /// True from a state click until the fetch of its city list starts; set again when that
+        /// fetch fails.
         /// </summary>
         bool selecionouUF;
         bool modoEdicao;
@@ -395,11 +396,9 @@ namespace Licitari
                 dtMunicipio      = ((DataSet)e.Result).Tables[0];
                 gvMunicipio.DataSource = dtMunicipio;
 
-                // This flag is cleared only after a successful load, so moving back and forth
-                // between tabs reuses the loaded list. A new state click, or the edit-mode
-                // preselection, sets it again. After an error it stays set, so entering the tab
-                // again retries the fetch.
-                this.selecionouUF = false; // Controlador do evento tabWizard_SelectedIndexChanged
+                // A state clicked while this fetch ran has set selecionouUF again; its fetch starts
+                // here when the city tab is shown, else on the next entry to the tab.
+                tabWizard_SelectedIndexChanged(tabWizard, EventArgs.Empty);
 
                 if (!modoEdicao)
                 {
@@ -427,6 +426,8 @@ namespace Licitari
             }
             else
             {
+                // Set again after an error, so entering the tab again retries the fetch.
+                this.selecionouUF = true;
                 Funcoes.TratarExcecao(e.Error);
             }
         }
@@ -444,9 +445,11 @@ namespace Licitari
         private void tabWizard_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The fetch starts from the tab change itself, including the SelectedIndex = 1 set in
-            // btnProximo_Click. It runs only while selecionouUF is set.
-            if (tabWizard.SelectedTab == tabMunicipio && this.selecionouUF)
+            // btnProximo_Click. It runs only while selecionouUF is set and no fetch is running, so
+            // moving back and forth between tabs reuses the loaded list.
+            if (tabWizard.SelectedTab == tabMunicipio && this.selecionouUF && !bgwMunicipio.IsBusy)
             {
+                this.selecionouUF = false; // Controlador do evento tabWizard_SelectedIndexChanged
                 pnLoading.Visible = true;
                 // Empties the shown list while the new state's cities load. The table itself is
                 // replaced when the fetch completes.

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -90,8 +91,16 @@ namespace Licitari.Tests
                 using (frmWizard frm = new frmWizard())
                 {
                     frm.Show();
+                    // Voltar e outro estado enquanto Sergipe ainda carrega: vale o último escolhido.
+                    // Sergipe é buscado na thread do BackgroundWorker; o fim da busca só corre quando
+                    // esta thread volta ao laço de mensagens.
+                    ClicarEstado(frm, "Sergipe");
+                    Formularios.Controle<Button>(frm, "btnProximo").PerformClick();
+                    Thread.Sleep(1000);
+                    Formularios.Controle<Button>(frm, "btnAnterior").PerformClick();
                     ClicarEstado(frm, "Bahia");
                     Proximo(frm);
+                    Assert.Equal("Salvador", Formularios.Controle<DataGridView>(frm, "gvMunicipio")["nm_municipio", 0].Value);
 
                     string mensagem = Formularios.Mensagens(() => Proximo(frm));
                     Assert.Contains("Informe o nome da sua cidade", mensagem);
