@@ -451,9 +451,10 @@ namespace Licitari
             {
                 this.selecionouUF = false; // Controlador do evento tabWizard_SelectedIndexChanged
                 pnLoading.Visible = true;
-                // Empties the shown list while the new state's cities load. The table itself is
-                // replaced when the fetch completes.
+                // Empties the shown list, and the city picked from it, while the new state's cities
+                // load. The table itself is replaced when the fetch completes.
                 dtMunicipio.Rows.Clear();
+                cdMunicipio = "";
                 bgwMunicipio.RunWorkerAsync();
             }
         }

@@ -159,6 +159,19 @@ namespace Licitari.Tests
 
                     Assert.Throws<NotSupportedException>(() => Formularios.Controle<Button>(frm, "btnFinalizar").PerformClick());
                 }
+
+                // Na edição, outro estado sem clicar numa cidade não passa com a cidade gravada.
+                frmPrincipal.nuCnpjCpfForneCredor = "11222333000181";
+                using (frmWizard frm = new frmWizard(true))
+                {
+                    frm.Show();
+                    Proximo(frm);
+                    Formularios.Controle<Button>(frm, "btnAnterior").PerformClick();
+                    ClicarEstado(frm, "Bahia");
+                    Proximo(frm);
+                    Assert.Contains("Informe o nome da sua cidade", Formularios.Mensagens(() => Proximo(frm)));
+                    Assert.Equal(1, Formularios.Controle<TabControl>(frm, "tabWizard").SelectedIndex);
+                }
             });
 
             DataRow dr = new Storage().Fornecedor.Rows[0];
