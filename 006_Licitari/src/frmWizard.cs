@@ -380,6 +380,7 @@ namespace Licitari
             // Runs on the worker thread: it reads sgUF but touches no controls. The DataSet
             // reaches RunWorkerCompleted through e.Result.
             e.Result = licitari.getMunicipioByUF(ServiceKey.Key, sgUF);
+            licitari.Close();
 
             #endregion
         }
