@@ -363,12 +363,12 @@ namespace Licitari
 
         private void panel24_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, Color.FromArgb(232, 232, 232), 1, ButtonBorderStyle.Dashed, Color.FromArgb(232, 232, 232), 1, ButtonBorderStyle.Dashed, Color.FromArgb(232, 232, 232), 1, ButtonBorderStyle.Dashed, Color.FromArgb(232, 232, 232), 1, ButtonBorderStyle.Dashed);
+            ControlPaint.DrawBorder(e.Graphics, panel24.ClientRectangle, Color.FromArgb(232, 232, 232), 1, ButtonBorderStyle.Dashed, Color.FromArgb(232, 232, 232), 1, ButtonBorderStyle.Dashed, Color.FromArgb(232, 232, 232), 1, ButtonBorderStyle.Dashed, Color.FromArgb(232, 232, 232), 1, ButtonBorderStyle.Dashed);
         }
 
         private void pnConsulta_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, pnConsulta.ClientRectangle, Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid);
         }
 
         private void bgwMunicipio_DoWork(object sender, DoWorkEventArgs e)
@@ -440,7 +440,7 @@ namespace Licitari
 
         private void pnLoading_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, Color.White, 1, ButtonBorderStyle.Solid, Color.White, 1, ButtonBorderStyle.Solid, Color.White, 1, ButtonBorderStyle.Solid, Color.White, 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, pnLoading.ClientRectangle, Color.White, 1, ButtonBorderStyle.Solid, Color.White, 1, ButtonBorderStyle.Solid, Color.White, 1, ButtonBorderStyle.Solid, Color.White, 1, ButtonBorderStyle.Solid);
         }
 
         private void tabWizard_SelectedIndexChanged(object sender, EventArgs e)

@@ -209,7 +209,7 @@ namespace Licitari
         #region Eventos
         private void pnConsulta_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle,
+            ControlPaint.DrawBorder(e.Graphics, pnConsulta.ClientRectangle,
                                 Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, //lado esquerdo
                                 Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, //lado direito
                                 Color.FromArgb(171, 207, 242), 1, ButtonBorderStyle.Solid, //lado de cima
@@ -218,7 +218,7 @@ namespace Licitari
         
         private void pnDashed_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle,
+            ControlPaint.DrawBorder(e.Graphics, pnDashed.ClientRectangle,
                                 Color.FromArgb(140, 140, 140), 1, ButtonBorderStyle.Dashed, //lado esquerdo
                                 Color.FromArgb(140, 140, 140), 1, ButtonBorderStyle.Dashed, //lado direito
                                 Color.FromArgb(140, 140, 140), 1, ButtonBorderStyle.Dashed, //lado de cima
@@ -254,7 +254,7 @@ namespace Licitari
 
         private void pnResumo_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle,
+            ControlPaint.DrawBorder(e.Graphics, (sender as Control).ClientRectangle,
                                 Color.FromArgb(216, 216, 217), 1, ButtonBorderStyle.Solid, //lado esquerdo
                                 Color.FromArgb(216, 216, 217), 1, ButtonBorderStyle.Solid, //lado direito
                                 Color.FromArgb(216, 216, 217), 1, ButtonBorderStyle.Solid, //lado de cima
