@@ -470,6 +470,7 @@ namespace Licitari
             {
                 toolTip.RemoveAll();
                 //geta o evento de tootip para sempre ter tooltip
+                superGridControl.CellMouseMove -= new EventHandler<DevComponents.DotNetBar.SuperGrid.GridCellMouseEventArgs>(superGridControl_CellMouseMove);
                 superGridControl.CellMouseMove += new EventHandler<DevComponents.DotNetBar.SuperGrid.GridCellMouseEventArgs>(superGridControl_CellMouseMove);
 
             }
