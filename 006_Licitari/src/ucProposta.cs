@@ -152,6 +152,9 @@ namespace Licitari
 
             for (int i = 0; i < dtItensLicitacao.Rows.Count; i++)
             {
+                // Each call gives every row a new icon, so the one it replaces is released.
+                if (dtItensLicitacao.Rows[i]["ico_cotado"] is Bitmap)
+                    ((Bitmap)dtItensLicitacao.Rows[i]["ico_cotado"]).Dispose();
                 dtItensLicitacao.Rows[i]["ico_cotado"] =
                     (Convert.ToDouble(dtItensLicitacao.Rows[i]["vl_itemProposta"]) > 0) ? Properties.Resources.icoChecked : new Bitmap(16, 16);
             }
