@@ -105,10 +105,11 @@ namespace Licitari {
 
 
                 // Decoding and re-encoding with iso-8859-1 returns the same bytes, since that
-                // encoding maps each byte to one character; the XML is then decoded as ISO-8859-9.
+                // encoding maps each byte to one character; the XML is then decoded as iso-8859-1,
+                // the encoding Save writes.
                 string xml = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(msXml.ToArray());
                 MemoryStream ms = new MemoryStream(System.Text.Encoding.GetEncoding("iso-8859-1").GetBytes(xml));
-                StreamReader sr = new StreamReader(ms, System.Text.Encoding.GetEncoding("ISO-8859-9"));
+                StreamReader sr = new StreamReader(ms, System.Text.Encoding.GetEncoding("iso-8859-1"));
                 // The reader receives already decoded text, so the encoding named in the XML
                 // declaration does not change how characters are read.
                 XmlReader reader = XmlReader.Create(sr);
