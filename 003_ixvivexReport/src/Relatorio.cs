@@ -202,28 +202,27 @@ namespace _ixvivex.Report
 		/// </summary>
 		public void incluirCampo(string nmColuna, string textoCab, ReportPage pagina, double largura, TipoDado tipoDado, double tamanhoGrid)
 		{
-			Base objBase = pagina.FindObject("cabecalho");
-			ShapeObject headerBand = objBase as ShapeObject;
-			ChildBand cabBand = headerBand.Parent as ChildBand;
+			ShapeObject cabecalho = pagina.FindObject("cabecalho") as ShapeObject;
+			ChildBand cabBand = cabecalho.Parent as ChildBand;
 
-			DataBand objAux = (DataBand)pagina.FindObject("dadosRelatorio");
-			if (objAux.DataSource == null)
+			DataBand dadosRelatorio = (DataBand)pagina.FindObject("dadosRelatorio");
+			if (dadosRelatorio.DataSource == null)
 			{
-				objAux.DataSource = report.GetDataSource("rel");
+				dadosRelatorio.DataSource = report.GetDataSource("rel");
 			}
 
 			// Starts at the header shape's height and grows to the tallest header text;
 			// AjustarTamanhoCampos later applies it to every header.
 			if (maiorColuna == 0)
 			{
-                maiorColuna = Convert.ToSingle(headerBand.Height);
+                maiorColuna = Convert.ToSingle(cabecalho.Height);
 			}
 
 			// Scales a grid width to the header width: header 700, column 100, grid total 350
 			// gives 200. A total of 0 keeps the width as given.
 			if (tamanhoGrid > 0)
 			{
-				largura = headerBand.Width * largura / tamanhoGrid;
+				largura = cabecalho.Width * largura / tamanhoGrid;
 			}
 
 			float posHeader = 0;
@@ -246,7 +245,7 @@ namespace _ixvivex.Report
 			#region Monta o cabecalho
 			TextObject txtCab = new TextObject();
 			txtCab.Name = "txtCab_" + nmColuna;
-			txtCab.Bounds = new RectangleF(posHeader, headerBand.Top, (float)largura, (float)(1 * Units.Centimeters * 0.55));
+			txtCab.Bounds = new RectangleF(posHeader, cabecalho.Top, (float)largura, (float)(1 * Units.Centimeters * 0.55));
 			txtCab.Font = new System.Drawing.Font("Arial", 8, System.Drawing.FontStyle.Bold);			
 			txtCab.Text = textoCab;
 			txtCab.VertAlign = VertAlign.Center;
@@ -288,15 +287,14 @@ namespace _ixvivex.Report
 				txtDado.HorzAlign = HorzAlign.Center;
 			}
 
-			objAux.Objects.Add(txtDado);
+			dadosRelatorio.Objects.Add(txtDado);
 			#endregion
 		}
 		
 		private void AjustarTamanhoCampos(ReportPage pagina)
 		{
-			Base objBase = pagina.FindObject("cabecalho");
-			ShapeObject headerBand = objBase as ShapeObject;
-			ChildBand cabBand = headerBand.Parent as ChildBand;
+			ShapeObject cabecalho = pagina.FindObject("cabecalho") as ShapeObject;
+			ChildBand cabBand = cabecalho.Parent as ChildBand;
 
 			TextObject txtAux = null;
 			foreach (Base objCol in cabBand.Objects)
