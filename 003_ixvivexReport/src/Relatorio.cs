@@ -215,7 +215,7 @@ namespace _ixvivex.Report
 			// AjustarTamanhoCampos later applies it to every header.
 			if (maiorColuna == 0)
 			{
-                maiorColuna = Convert.ToSingle(cabecalho.Height);
+                maiorColuna = cabecalho.Height;
 			}
 
 			// Scales a grid width to the header width: header 700, column 100, grid total 350
