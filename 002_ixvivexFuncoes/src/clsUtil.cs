@@ -53,7 +53,7 @@ namespace _ixvivex.Funcoes
                 }
                 // Any failure in this block is rethrown as a generic Exception with a Portuguese
                 // message, and the original exception is not kept.
-                NomeDiaSemana = DiasSemana[DiaSemana].ToString();
+                NomeDiaSemana = DiasSemana[DiaSemana];
             }
             catch(Exception){
             throw new Exception("Não possível retornar o dia da semana. Verifique se a data está no formato correto para ser convertido para DateTime.");
@@ -76,7 +76,7 @@ namespace _ixvivex.Funcoes
             {
                 // DateTime.Month runs from 1 to 12, so subtracting 1 gives the zero-based index
                 // into MesesAno, and 1 maps to "Janeiro".
-                NomeMesAno = MesesAno[data.Month-1].ToString();
+                NomeMesAno = MesesAno[data.Month-1];
                
             }
                 
@@ -101,7 +101,7 @@ namespace _ixvivex.Funcoes
             try
             {
                 Dia = data.Day.ToString();
-                Mes = this._ixvivexMesExtenso(data).ToString();
+                Mes = this._ixvivexMesExtenso(data);
                 Ano = data.Year.ToString();
                 // The result has the form "day de Month de year". The day has no leading zero and
                 // the month name comes from _ixvivexMesExtenso.
