@@ -143,17 +143,17 @@ namespace _ixvivex.Funcoes
                     for (indexCnpj = 11; indexCnpj >= 0; indexCnpj--)
                     {
                         caracter = cnpj.Substring(indexCnpj, 1);
-                        int n1 = Convert.ToInt16(caracter);
-                        int n2 = peso;
+                        int digito = Convert.ToInt16(caracter);
+                        int pesoDigito = peso;
 
                         peso = peso < 9 ? peso + 1 : 2;
-                        soma += n1 * n2;
+                        soma += digito * pesoDigito;
                     }
 
                     // Encontra primeiro digito verificador
 
                     int mod1 = soma % 11;
-                    int n1_ = mod1 < 2 ? 0 : 11 - mod1;
+                    int digito1 = mod1 < 2 ? 0 : 11 - mod1;
 
                     // Encontra segundo digito verificador
 
@@ -163,18 +163,17 @@ namespace _ixvivex.Funcoes
                     for (indexCnpj = 11; indexCnpj >= 0; indexCnpj--)
                     {
                         caracter = cnpj.Substring(indexCnpj, 1);
-                        int n1 = Convert.ToInt16(caracter);
+                        int digito = Convert.ToInt16(caracter);
 
                         peso = peso < 9 ? peso + 1 : 2;
-                        int n2 = peso;
-                        soma += n1 * n2;
+                        soma += digito * peso;
                     }
-                    soma += (2 * n1_);
+                    soma += (2 * digito1);
                     int mod2 = soma % 11;
-                    int n2_ = mod2 < 2 ? 0 : 11 - mod2;
+                    int digito2 = mod2 < 2 ? 0 : 11 - mod2;
 
                     // Primeiro e segundo dígitos verificadores encontrados
-                    tempCnpj = n1_.ToString() + n2_.ToString();
+                    tempCnpj = digito1.ToString() + digito2.ToString();
 
                     // Verifica dos dígitos confere!
                     return digitos == tempCnpj;
