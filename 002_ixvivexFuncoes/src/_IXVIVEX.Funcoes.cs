@@ -866,7 +866,7 @@ namespace _ixvivex.Funcoes
                     String numero = Codigo.Substring(0, 6);
                     dig = Codigo.Substring(6, 2);
                     int peso = 7;
-                    int digito = 0;
+                    int digito2 = 0;
 
                     int soma = 0;
 
@@ -882,14 +882,14 @@ namespace _ixvivex.Funcoes
 
                         if (mod == 0 || mod == 1)
                         {
-                            digito = 0;
+                            digito2 = 0;
                         }
                         else
                         {
-                            digito = diff;
+                            digito2 = diff;
                         }
 
-                        numero = numero + digito.ToString();
+                        numero = numero + digito2.ToString();
 
                         peso = 8;
 
@@ -903,9 +903,9 @@ namespace _ixvivex.Funcoes
                         mod = soma % 11;
                         diff = 11 - mod;
 
-                        int digito2 = (mod == 0 || mod == 1) ? 0 : diff;
+                        int digito1 = (mod == 0 || mod == 1) ? 0 : diff;
 
-                        if (dig == digito2.ToString() + digito.ToString())
+                        if (dig == digito1.ToString() + digito2.ToString())
                         {
                             return true;
                         }
@@ -924,13 +924,13 @@ namespace _ixvivex.Funcoes
 
                         if (mod == 0)
                         {
-                            digito = 0;
+                            digito2 = 0;
                         }
                         else
                         {
-                            digito = diff;
+                            digito2 = diff;
                         }
-                        numero = numero + digito.ToString();
+                        numero = numero + digito2.ToString();
                         peso = 8;
                         soma = 0;
 
@@ -942,9 +942,9 @@ namespace _ixvivex.Funcoes
                         mod = soma % 10;
                         diff = 10 - mod;
 
-                        int digito2 = (mod == 0) ? 0 : diff;
+                        int digito1 = (mod == 0) ? 0 : diff;
 
-                        if (dig == digito2.ToString() + digito.ToString())
+                        if (dig == digito1.ToString() + digito2.ToString())
                         {
                             return true;
                         }
