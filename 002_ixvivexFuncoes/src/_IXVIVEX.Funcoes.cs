@@ -386,14 +386,14 @@ namespace _ixvivex.Funcoes
                 // <VALIDAR AP>
                 else if (SiglaEstado.ToUpper().Equals("AP"))
                 {
-                    String dig = "";
-                    dig = Codigo.Substring(0, 2);
+                    String prefixo = "";
+                    prefixo = Codigo.Substring(0, 2);
                     String numero = Codigo.Substring(0, 8);
                     String digito = Codigo.Substring(8, 1);
                     int p = 0;
                     int d = 0;
 
-                    if (dig != "03")
+                    if (prefixo != "03")
                     {
                         return false;
                     }
@@ -489,13 +489,13 @@ namespace _ixvivex.Funcoes
                 //<VALIDAR DF>
                 else if (SiglaEstado.ToUpper().Equals("DF"))
                 {
-                    String dig = "";
-                    dig = Codigo.Substring(0, 2);
+                    String prefixo = "";
+                    prefixo = Codigo.Substring(0, 2);
 
                     String numero = Codigo.Substring(0, 11);
                     String digito = Codigo.Substring(11, 2);
 
-                    if (dig != "07")
+                    if (prefixo != "07")
                     {
                         return false;
                     }
