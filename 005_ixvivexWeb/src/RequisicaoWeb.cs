@@ -240,13 +240,13 @@ namespace _ixvivex.Web
 		{
 			StringBuilder query = new StringBuilder();
 
-            bool firstValue = false;
+            bool hasValue = false;
 			foreach (string key in keyValues.Keys)
 			{
-                if (firstValue)
+                if (hasValue)
                     query.Append("&");
 
-                firstValue = true;              
+                hasValue = true;              
 
 				query.Append(key).Append("=").Append(HttpUtility.UrlEncode(keyValues[key],Encoding.GetEncoding("iso-8859-1")));
 			}
