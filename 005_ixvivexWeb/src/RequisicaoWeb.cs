@@ -46,7 +46,7 @@ namespace _ixvivex.Web
 					
 			if(isProxyAuthenticate)
 			{
-				string endTo = ConfigurationManager.AppSettings["ProxyEndereco"].ToString();
+				string address = ConfigurationManager.AppSettings["ProxyEndereco"].ToString();
 				string user = ConfigurationManager.AppSettings["ProxyUsuario"].ToString();
 				string password = ConfigurationManager.AppSettings["ProxySenha"].ToString();
 				string domain = ConfigurationManager.AppSettings["ProxyDominio"].ToString();
@@ -61,7 +61,7 @@ namespace _ixvivex.Web
 					autentication = new NetworkCredential(user, password);
 				}
 				// The address setting holds only host[:port]; the scheme is added here.
-				proxyConfig.Address = new Uri("http://"+endTo);
+				proxyConfig.Address = new Uri("http://"+address);
 				proxyConfig.BypassProxyOnLocal = true;
 				proxyConfig.Credentials = autentication;
 			}
