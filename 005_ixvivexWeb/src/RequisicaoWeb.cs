@@ -78,7 +78,7 @@ namespace _ixvivex.Web
 			//Testa se existe um tag ProxyAutenticar no Web.Config
 			foreach (string key in ConfigurationManager.AppSettings.AllKeys)
 			{
-                if (key.ToString() != "ProxyAutenticar") continue;
+                if (key != "ProxyAutenticar") continue;
 				return true;
 			}
 
@@ -164,8 +164,7 @@ namespace _ixvivex.Web
                     // The body is decoded in the charset the response declares, ISO-8859-1 when it declares none.
                     using (StreamReader sr = new StreamReader(stream, Encoding.GetEncoding(String.IsNullOrEmpty(webResponse.CharacterSet) ? "iso-8859-1" : webResponse.CharacterSet)))
                     {
-                        string result = sr.ReadToEnd();
-                        return result;
+                        return sr.ReadToEnd();
                     }
                 }
                 catch (Exception ex)
@@ -212,8 +211,7 @@ namespace _ixvivex.Web
 					Stream stream = DownloadStream(webResponse);					
 					using (StreamReader sr = new StreamReader(stream, Encoding.GetEncoding(String.IsNullOrEmpty(webResponse.CharacterSet) ? "iso-8859-1" : webResponse.CharacterSet)))
 					{
-						string result = sr.ReadToEnd();
-						return result;
+						return sr.ReadToEnd();
 					}
 				}
 				catch (Exception ex)
