@@ -31,12 +31,11 @@ namespace _ixvivex.Web
 				page.Response.ContentType = "application/msword"; 
 				page.Response.Charset = ""; 
 				System.IO.StringWriter stringWrite = new System.IO.StringWriter(); 
-				System.Web.UI.HtmlTextWriter htmlWrite = new HtmlTextWriter(stringWrite); 
 				page.Response.Write(stringWrite.ToString()); 
 			} 
 			catch(Exception ex) 
 			{ 
-				throw new Exception( "Não foi possível gerar o arquivo do Word. Mensagem de Erro: " + ex.Message.ToString()); 
+				throw new Exception( "Não foi possível gerar o arquivo do Word. Mensagem de Erro: " + ex.Message); 
 			} 
 		} 
 	}
