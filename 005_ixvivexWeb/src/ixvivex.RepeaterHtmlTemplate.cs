@@ -219,7 +219,6 @@ namespace _ixvivex.Web
 		/// </summary>
 		public void SetDataSource<T>(object dataSource)
 		{
-			T obj = default(T);
 			List<T> objLista = (List<T>)dataSource;
 			System.Reflection.PropertyInfo[] objInfoLista = objLista.GetType().GetProperties();
 			StringBuilder sbConteudo = new StringBuilder();
@@ -557,7 +556,7 @@ namespace _ixvivex.Web
 				string[] listaPalavras = tmpValue.Split(' ');
 				for (int i = 0; i < listaPalavras.Length; i++)
 				{
-					result.Append(listaPalavras[i].ToString() + " ");
+					result.Append(listaPalavras[i] + " ");
 					if ((i + 1) == maxWords)
 						break;
 				}
