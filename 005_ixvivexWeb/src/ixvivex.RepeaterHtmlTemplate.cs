@@ -178,21 +178,21 @@ namespace _ixvivex.Web
 		/// Sections marked nocount="on" are recorded in noCount. CDATA markers are stripped from
 		/// the returned inner XML.
 		/// </summary>
-		private string GetNode(XmlDocument xml, string tempalte, string node)
+		private string GetNode(XmlDocument xml, string template, string node)
 		{
 			if (layout == TipoLayout.MULTIPLO)
 			{ 
-				if (xml.SelectNodes("/TemplateMultiple/template[@name='" + tempalte + "']").Count > 0)
+				if (xml.SelectNodes("/TemplateMultiple/template[@name='" + template + "']").Count > 0)
 				{
-					if (xml.SelectNodes("/TemplateMultiple/template[@name='" + tempalte + "']/" + node + "[@nocount='on']").Count > 0)
+					if (xml.SelectNodes("/TemplateMultiple/template[@name='" + template + "']/" + node + "[@nocount='on']").Count > 0)
 					{
 						noCount[(int)GetTemplate(node)] = node;
 					}
-					if (xml.SelectNodes("/TemplateMultiple/template[@name='" + tempalte + "']")[0][node] == null)
+					if (xml.SelectNodes("/TemplateMultiple/template[@name='" + template + "']")[0][node] == null)
 					{
 						return null;
 					}
-					return xml.SelectNodes("/TemplateMultiple/template[@name='" + tempalte + "']")[0][node].InnerXml.Replace("<![CDATA[", "").Replace("]]>", "");
+					return xml.SelectNodes("/TemplateMultiple/template[@name='" + template + "']")[0][node].InnerXml.Replace("<![CDATA[", "").Replace("]]>", "");
 				}
 			}
 			else if (layout == TipoLayout.CUSTOMIZADO)
