@@ -294,7 +294,7 @@ namespace _ixvivex.Web
 				{
 					try
 					{
-						bool count = true;
+						bool useAlternate = true;
 						int i = 0;
 						while (i < objLista.Count)
 						{
@@ -347,11 +347,11 @@ namespace _ixvivex.Web
 										}
 									}
 								}
-								else if (!count)
+								else if (!useAlternate)
 								{
 									strConteudo = conteudoTemplate[(int)Template.ITEM].ToString();
 								}
-								else if (count)
+								else if (useAlternate)
 								{
 									if (noCount[(int)Template.ALTERNATE] != null)
 									{
@@ -413,11 +413,11 @@ namespace _ixvivex.Web
 										}
 									}
 								}
-								else if (!count)
+								else if (!useAlternate)
 								{
 									strConteudo = conteudoTemplate[(int)Template.ITEM].ToString();
 								}
-								else if (count)
+								else if (useAlternate)
 								{
 									if (noCount[(int)Template.ALTERNATE] != null)
 									{
@@ -489,7 +489,7 @@ namespace _ixvivex.Web
 							// exists.
 							if (conteudoTemplate[(int)Template.ALTERNATE] != null)
 							{
-								count = (count ? false : true);
+								useAlternate = !useAlternate;
 							}
 							sbConteudo.Append(strConteudo);
 							if (repeat)
