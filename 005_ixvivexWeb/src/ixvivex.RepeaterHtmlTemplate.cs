@@ -53,13 +53,13 @@ namespace _ixvivex.Web
 			else
 			{
 				//Pasta do executável caminho será w1.Templates.arquivo.xml
-				Assembly Asse = Assembly.GetEntryAssembly();
+				Assembly assembly = Assembly.GetEntryAssembly();
 
-				using (Stream exemploTemplate = Asse.GetManifestResourceStream(sourceTemplate))
+				using (Stream templateStream = assembly.GetManifestResourceStream(sourceTemplate))
 				{            
-					using (StreamReader exemploTemplateReader = new StreamReader(exemploTemplate))
+					using (StreamReader templateReader = new StreamReader(templateStream))
 					{                    
-						templateRetorno = exemploTemplateReader.ReadToEnd();
+						templateRetorno = templateReader.ReadToEnd();
 					}
 				}
 			}
