@@ -341,29 +341,29 @@ namespace _ixvivex.Util
                     this.AdicionarEvento();
 
                     string Display = "O campo [" + this.dtTags.Rows[i]["DisplayMember"].ToString() + "] é obrigatório !";
-                    object value = dtTags.Rows[i]["DataType"].ToString().ToLower();
+                    string dataType = dtTags.Rows[i]["DataType"].ToString().ToLower();
 
-                    if (value.ToString() == "int" && string.IsNullOrEmpty(this.mskInteiro.Text.Trim())) {
+                    if (dataType == "int" && string.IsNullOrEmpty(this.mskInteiro.Text.Trim())) {
                         MessageBox.Show(Display, "Campo Obrigatório", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.mskInteiro.Focus();
                         return false;
                     }
-                    else if ((value.ToString() == "string" || value.ToString() == "listagem") && string.IsNullOrEmpty(this.txtTexto.Text.Trim())) {
+                    else if ((dataType == "string" || dataType == "listagem") && string.IsNullOrEmpty(this.txtTexto.Text.Trim())) {
                         MessageBox.Show(Display, "Campo Obrigatório", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.txtTexto.Focus();
                         return false;
                     }
-                    else if (value.ToString() == "boolean" && this.rdSim.Checked == false && this.rdNao.Checked == false) {
+                    else if (dataType == "boolean" && this.rdSim.Checked == false && this.rdNao.Checked == false) {
                         MessageBox.Show(Display, "Campo Obrigatório", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    else if (value.ToString() == "combobox" && string.IsNullOrEmpty(this.comboBox.Text))
+                    else if (dataType == "combobox" && string.IsNullOrEmpty(this.comboBox.Text))
                     {
                         MessageBox.Show(Display, "Campo Obrigatório", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.comboBox.Focus();
                         return false;
                     }
-                    else if (value.ToString() == "datetime")
+                    else if (dataType == "datetime")
                     {
                         if (Funcoes.RetiraMascara(this.mskData.Text).Length == 0)
                         {
@@ -386,7 +386,7 @@ namespace _ixvivex.Util
                             }
                         }
                     }
-                    else if (value.ToString() == "between")
+                    else if (dataType == "between")
                     {
                         if (Funcoes.RetiraMascara(this.mskData.Text).Length == 0)
                         {
