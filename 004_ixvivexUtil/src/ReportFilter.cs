@@ -221,9 +221,9 @@ namespace _ixvivex.Util
             for(int i = 0;i<DisplayMember.Length;i++)
             {
                 this.dtTags.Rows.Add(
-                    DisplayMember[i].ToString().Trim(), 
-                    ValueMember[i].ToString().Trim(),
-                    DataType[i].ToString().Trim()
+                    DisplayMember[i].Trim(), 
+                    ValueMember[i].Trim(),
+                    DataType[i].Trim()
                     );
             }
         }
