@@ -271,11 +271,11 @@ namespace _ixvivex.Util
                 {
                     if (rowsSelecionada[0]["DisplayMember"].ToString().IndexOf(',') >= 0)
                     {
-                        string[] DiplayMember = rowsSelecionada[0]["DisplayMember"].ToString().Split(',');
+                        string[] DisplayMember = rowsSelecionada[0]["DisplayMember"].ToString().Split(',');
                         string[] ValueMember = rowsSelecionada[0]["ValueMember"].ToString().Split(',');
                         string[] DataType = rowsSelecionada[0]["DataType"].ToString().Split(',');
 
-                        this.PopularDtTags(DiplayMember, ValueMember, DataType);
+                        this.PopularDtTags(DisplayMember, ValueMember, DataType);
                     }
                     else
                     {
