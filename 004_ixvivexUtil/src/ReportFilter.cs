@@ -44,11 +44,11 @@ namespace _ixvivex.Util
             get 
             {
                 if (this.dtFiltro.Columns.Contains("ValueMember")) {
-                    DateTime x;
+                    DateTime data;
                     for (int i = 0; i < this.dtFiltro.Rows.Count; i++) 
                     {
                         string value = this.dtFiltro.Rows[i]["DataValue"].ToString();
-                        if (value.IndexOf("|") >= 0 || DateTime.TryParse(value, out x))
+                        if (value.IndexOf("|") >= 0 || DateTime.TryParse(value, out data))
                         {
                             return true;
                         }
