@@ -561,11 +561,11 @@ namespace _ixvivex.Util
                                 this.frmListName = valueMember.Split('[')[0];
                                 this.elementList = valueMember.Split(']')[1].Replace("=","");
 
-                                string[] array2 = valueMember.Split('[')[1].Split(']')[0].Split(';');
-                                for(int j = 0;j<array2.Length;j++)
+                                string[] propriedades = valueMember.Split('[')[1].Split(']')[0].Split(';');
+                                for(int j = 0;j<propriedades.Length;j++)
                                 {
-                                    string campo = array2[j].Split('=')[0];
-                                    string valor = array2[j].Split('=')[1];
+                                    string campo = propriedades[j].Split('=')[0];
+                                    string valor = propriedades[j].Split('=')[1];
                                     this.propriedadesForm.Add(campo, valor);
                                 }       
 
