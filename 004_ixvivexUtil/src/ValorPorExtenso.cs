@@ -195,7 +195,6 @@ namespace _ixvivex.Util
         /// </summary>
         public new string ToString()
         {
-            int mmil = (int)(numeroLista[0]);
             int maxGrupo = numeroLista.Count - 1;
             StringBuilder str = new StringBuilder();
 
