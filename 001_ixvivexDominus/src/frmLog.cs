@@ -309,14 +309,14 @@ namespace _ixvivex.Dominus
                     // All mapping rows of one operation are expected to share ds_pesquisa,
                     // ds_campos, nm_campos and ds_chave, so the first distinct value is taken.
                     // ds_pesquisa lists the fields that get a filter control.
-                    string nmFunErrado = _ixvivex.Util.Funcoes.SelectDistinct(DtDatabase.DefaultView.ToTable(), "ds_pesquisa", "ds_pesquisa").Rows[0]["ds_pesquisa"].ToString();
-                    if (nmFunErrado != "")
+                    string nmPesquisa = _ixvivex.Util.Funcoes.SelectDistinct(DtDatabase.DefaultView.ToTable(), "ds_pesquisa", "ds_pesquisa").Rows[0]["ds_pesquisa"].ToString();
+                    if (nmPesquisa != "")
                     {
                         string nmDesCampos = _ixvivex.Util.Funcoes.SelectDistinct(DtDatabase.DefaultView.ToTable(), "ds_campos", "ds_campos").Rows[0]["ds_campos"].ToString();
                         string nmCampos = _ixvivex.Util.Funcoes.SelectDistinct(DtDatabase.DefaultView.ToTable(), "nm_campos", "nm_campos").Rows[0]["nm_campos"].ToString();
                         string nmCpsChave = _ixvivex.Util.Funcoes.SelectDistinct(DtDatabase.DefaultView.ToTable(), "ds_chave", "ds_chave").Rows[0]["ds_chave"].ToString();
 
-                        string[] dsPesquisa = nmFunErrado.Split('|');
+                        string[] dsPesquisa = nmPesquisa.Split('|');
                         string[] dsCampos = nmDesCampos.Split('|');
                         string[] nmCamp = nmCampos.Split('|');
                         string[] dsChaves = nmCpsChave.Split('|');
