@@ -1692,13 +1692,13 @@ namespace _ixvivex.Dominus
                 // pipe-terminated.
                 if (DtDatabase.DefaultView.Count > 0)
                 {
-                    string nmCampos = _ixvivex.Util.Funcoes.SelectDistinct(DtDadosLog.DefaultView.ToTable(), "ds_campos", "ds_campos").Rows[0]["ds_campos"].ToString();
-                    string nmCamp = _ixvivex.Util.Funcoes.SelectDistinct(DtDadosLog.DefaultView.ToTable(), "nm_campos", "nm_campos").Rows[0]["nm_campos"].ToString();
+                    string nmDesCampos = _ixvivex.Util.Funcoes.SelectDistinct(DtDadosLog.DefaultView.ToTable(), "ds_campos", "ds_campos").Rows[0]["ds_campos"].ToString();
+                    string nmCampos = _ixvivex.Util.Funcoes.SelectDistinct(DtDadosLog.DefaultView.ToTable(), "nm_campos", "nm_campos").Rows[0]["nm_campos"].ToString();
                     string nmCpsChave = _ixvivex.Util.Funcoes.SelectDistinct(DtDadosLog.DefaultView.ToTable(), "ds_chave", "ds_chave").Rows[0]["ds_chave"].ToString();
                     string dsValores = _ixvivex.Util.Funcoes.SelectDistinct(DtDadosLog.DefaultView.ToTable(), "ds_valorCampos", "ds_valorCampos").Rows[0]["ds_valorCampos"].ToString();
 
-                    string[] dsCampos = nmCampos.Split('|');
-                    string[] nmCampos2 = nmCamp.Split('|');
+                    string[] dsCampos = nmDesCampos.Split('|');
+                    string[] nmCampos2 = nmCampos.Split('|');
                     string[] dsChaves = nmCpsChave.Split('|');
                     string[] dsValorCampos = dsValores.Split('|');
 
