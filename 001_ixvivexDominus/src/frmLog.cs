@@ -383,8 +383,8 @@ namespace _ixvivex.Dominus
                                 // and goes through GetFiltroBusca.
                                 indexChave = dsChaves.Contains(nmCamp[i]) ? nmCamp[i] : "-1";
                                 int tab = 3;
-                                var teste1 = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'")[0]["fl_operacao"].ToString() : false.ToString();
-                                bool operacao = Boolean.Parse(teste1);
+                                var flOperacao = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'")[0]["fl_operacao"].ToString() : false.ToString();
+                                bool operacao = Boolean.Parse(flOperacao);
 
                                 string sgFormulario = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'")[0]["sg_formulario"].ToString() : "";
                                 string dsTipo = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[i] + "'")[0]["ds_tipo"].ToString() : "";
@@ -1604,8 +1604,8 @@ namespace _ixvivex.Dominus
 
                                 for (int m = 0; m < nmCamp.Length - 1; m++)
                                 {
-                                    var teste1 = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'")[0]["fl_operacao"].ToString() : false.ToString();
-                                    bool operacao = Boolean.Parse(teste1);
+                                    var flOperacao = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'")[0]["fl_operacao"].ToString() : false.ToString();
+                                    bool operacao = Boolean.Parse(flOperacao);
 
                                     string sgFormulario = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'")[0]["sg_formulario"].ToString() : "";
                                     string dsTipo = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'")[0]["ds_tipo"].ToString() : "";
@@ -1741,8 +1741,8 @@ namespace _ixvivex.Dominus
                     {
                         indexChave = dsChaves.Contains(nmCampos2[i]) ? nmCampos2[i] : "-1";
                         int tab = (i + 1);
-                        var teste1 = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'")[0]["fl_operacao"].ToString() : false.ToString();
-                        bool operacao = Boolean.Parse(teste1);
+                        var flOperacao = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'")[0]["fl_operacao"].ToString() : false.ToString();
+                        bool operacao = Boolean.Parse(flOperacao);
 
                         string sgFormulario = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'")[0]["sg_formulario"].ToString() : "";
                         string dsTipo = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCampos2[i] + "'")[0]["ds_tipo"].ToString() : "";
