@@ -1646,18 +1646,18 @@ namespace _ixvivex.Dominus
         {
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
-                int abc = 0;
+                int maiorTexto = 0;
                 for (int j = 0; j < dgv.Rows.Count; j++)
                 {
                     // Every cell Value must be non-null for ToString.
-                    abc = abc < dgv.Rows[j].Cells[i].Value.ToString().Length ? dgv.Rows[j].Cells[i].Value.ToString().Length : abc;
+                    maiorTexto = maiorTexto < dgv.Rows[j].Cells[i].Value.ToString().Length ? dgv.Rows[j].Cells[i].Value.ToString().Length : maiorTexto;
                 }
-                abc = abc < dgv.Columns[i].HeaderText.Length ? dgv.Columns[i].HeaderText.Length : abc;
+                maiorTexto = maiorTexto < dgv.Columns[i].HeaderText.Length ? dgv.Columns[i].HeaderText.Length : maiorTexto;
                 // Estimates the width from the longest text in the column, header included. Up to
                 // 5 characters counts 14 px each (4 gives 56 px, 5 gives 70 px); longer text
                 // counts 8 px each (6 gives 48 px, 12 gives 96 px).
-                int textSize = abc <= 5 ? 14 : 8;
-                int width = dgv.Columns[i].Width = int.Parse((abc * textSize).ToString());
+                int textSize = maiorTexto <= 5 ? 14 : 8;
+                int width = dgv.Columns[i].Width = maiorTexto * textSize;
                 // The grids use Fill mode, which redistributes Width, so the estimate is kept as
                 // MinimumWidth. It is clamped to 2 because MinimumWidth rejects smaller values,
                 // e.g. for an empty column with an empty header.
