@@ -208,7 +208,7 @@ namespace _ixvivex.Dominus
         {
             // Re-enables the combo because the caller disabled it and no background load will run
             // to do it.
-            if (dsDatabase.ToString().Equals(""))
+            if (dsDatabase.Equals(""))
             {
                 MessageBox.Show("O sistema não possui um Database definido!", "Database!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 cbbSistema.Enabled = true;
@@ -1224,7 +1224,7 @@ namespace _ixvivex.Dominus
                 // labels (no Tag), the clear and list buttons and the listing label (Tag not
                 // '-1'), and cbbTipoLog (Tag tp_log). The fixed user, CNPJ and date fields are
                 // excluded by name because btnBuscar_Click passes them as separate arguments.
-                if (ctrl.Tag != null && ctrl.Tag.ToString() == "-1" && ctrl.Name.ToString() != "nu_cpf&1Filtro" && ctrl.Name.ToString() != "nu_cnpj&2Filtro" && ctrl.Name.ToString() != "dt_log&3Filtro" && ctrl.Name.ToString() != "dt_logInicio&4Filtro" && ctrl.Name.ToString() != "dt_logFim&5Filtro")
+                if (ctrl.Tag != null && ctrl.Tag.ToString() == "-1" && ctrl.Name != "nu_cpf&1Filtro" && ctrl.Name != "nu_cnpj&2Filtro" && ctrl.Name != "dt_log&3Filtro" && ctrl.Name != "dt_logInicio&4Filtro" && ctrl.Name != "dt_logFim&5Filtro")
                 {
                     if (ctrl is TextBox && ((TextBox)ctrl).Text != "")
                     {
@@ -1283,7 +1283,7 @@ namespace _ixvivex.Dominus
             {
                 // A key field tagged nu_cnpj is left out; the CNPJ goes to ConsultarLog separately
                 // as NuCnpj.
-                if (ctrl.Tag != null && ctrl.Tag.ToString() != "-1" && ctrl.Name.ToString() != "nu_cpf&1" && ctrl.Tag.ToString() != "nu_cnpj")
+                if (ctrl.Tag != null && ctrl.Tag.ToString() != "-1" && ctrl.Name != "nu_cpf&1" && ctrl.Tag.ToString() != "nu_cnpj")
                 {
                     if (ctrl is TextBox && ((TextBox)ctrl).Text != "")
                     {
@@ -1617,9 +1617,9 @@ namespace _ixvivex.Dominus
                                         string[] items = dsTipo.Split('|');
                                         for (int k = 0; k < items.Length - 1; k++)
                                         {
-                                            if (items[k].ToString().Substring(0, items[k].ToString().IndexOf(":")).Equals(campob))
+                                            if (items[k].Substring(0, items[k].IndexOf(":")).Equals(campob))
                                             {
-                                                campob = items[k].ToString().Substring(items[k].ToString().IndexOf(":") + 1);
+                                                campob = items[k].Substring(items[k].IndexOf(":") + 1);
                                                 break;
                                             }
                                         }
@@ -1780,9 +1780,9 @@ namespace _ixvivex.Dominus
                                 string[] items = dsTipo.Split('|');
                                 for (int j = 0; j < items.Length - 1; j++)
                                 {
-                                    if (items[j].ToString().Substring(0, items[j].ToString().IndexOf(":")).Equals(campob))
+                                    if (items[j].Substring(0, items[j].IndexOf(":")).Equals(campob))
                                     {
-                                        campob = items[j].ToString().Substring(items[j].ToString().IndexOf(":") + 1);
+                                        campob = items[j].Substring(items[j].IndexOf(":") + 1);
                                         break;
                                     }
                                 }
