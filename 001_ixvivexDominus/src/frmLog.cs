@@ -511,15 +511,15 @@ namespace _ixvivex.Dominus
 
         public void CriarBotaoBuscar(int y, int tab)
         {
-            Button teste = new Button();
-            teste.Location = new System.Drawing.Point(pFiltros.Size.Width / 2 - 75, y);
-            teste.Name = "btnBuscar";
-            teste.Size = new System.Drawing.Size(75, 23);
-            teste.TabIndex = tab;
-            teste.Text = "Buscar";
-            teste.UseVisualStyleBackColor = true;
-            teste.Click += new System.EventHandler(this.btnBuscar_Click);
-            pFiltros.Controls.Add(teste);
+            Button btnBuscarFiltro = new Button();
+            btnBuscarFiltro.Location = new System.Drawing.Point(pFiltros.Size.Width / 2 - 75, y);
+            btnBuscarFiltro.Name = "btnBuscar";
+            btnBuscarFiltro.Size = new System.Drawing.Size(75, 23);
+            btnBuscarFiltro.TabIndex = tab;
+            btnBuscarFiltro.Text = "Buscar";
+            btnBuscarFiltro.UseVisualStyleBackColor = true;
+            btnBuscarFiltro.Click += new System.EventHandler(this.btnBuscar_Click);
+            pFiltros.Controls.Add(btnBuscarFiltro);
         }
 
         /// <summary>
