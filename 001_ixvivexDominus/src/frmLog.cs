@@ -2135,9 +2135,9 @@ namespace _ixvivex.Dominus
 
                 for (int i = 0; i < types.Length; i++)
                 {
-                    var teste = System.AppDomain.CurrentDomain.FriendlyName.Split('.')[0];
+                    var nmPrograma = System.AppDomain.CurrentDomain.FriendlyName.Split('.')[0];
 
-                    if ((teste + "." + codTipo == types[i].FullName) || codTipo == "frmListUsuario")
+                    if ((nmPrograma + "." + codTipo == types[i].FullName) || codTipo == "frmListUsuario")
                     {
                         try
                         {
@@ -2147,7 +2147,7 @@ namespace _ixvivex.Dominus
                             DataTable DtConsulta = new DataTable();
                             int IndexGrid = -1;
 
-                            Form x = codTipo != "frmListUsuario" ? (Form)(Activator.CreateInstance(types[i])) : new frmListUsuario();
+                            Form frmListagem = codTipo != "frmListUsuario" ? (Form)(Activator.CreateInstance(types[i])) : new frmListUsuario();
 
                             if (filtros.Count > 0)
                             {
@@ -2155,29 +2155,29 @@ namespace _ixvivex.Dominus
                                 // lowercased name equals the parameter name. The values are
                                 // strings, so every such field must be a string or SetValue
                                 // throws.
-                                FieldInfo[] fieldInfo = x.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.GetProperty);
+                                FieldInfo[] fieldInfo = frmListagem.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.GetProperty);
 
                                 for (int j = 0; j < fieldInfo.Length; j++)
                                 {
                                     if (filtros.ContainsKey(fieldInfo[j].Name.ToLower()))
                                     {
-                                        fieldInfo[j].SetValue(x, filtros[fieldInfo[j].Name.ToLower()].ToString());
+                                        fieldInfo[j].SetValue(frmListagem, filtros[fieldInfo[j].Name.ToLower()].ToString());
                                     }
                                 }
                             }
 
-                            if (x.ShowDialog() == DialogResult.OK)
+                            if (frmListagem.ShowDialog() == DialogResult.OK)
                             {
-                                FieldInfo[] fieldInfo = x.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance);
+                                FieldInfo[] fieldInfo = frmListagem.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance);
                                 for (int j = 0; j < fieldInfo.Length; j++)
                                 {
                                     if (fieldInfo[j].Name == "DtConsulta")
                                     {
-                                        DtConsulta = (DataTable)fieldInfo[j].GetValue(x);
+                                        DtConsulta = (DataTable)fieldInfo[j].GetValue(frmListagem);
                                     }
                                     if (fieldInfo[j].Name == "IndexGrid")
                                     {
-                                        IndexGrid = Convert.ToInt32(fieldInfo[j].GetValue(x));
+                                        IndexGrid = Convert.ToInt32(fieldInfo[j].GetValue(frmListagem));
                                     }
                                     // This test runs after every field, so it fires as soon as
                                     // both DtConsulta and IndexGrid have been read, whatever order
