@@ -2215,10 +2215,10 @@ namespace _ixvivex.Dominus
 
         private void btnImprimir_Click(object sender, EventArgs e)
         {
-            Control[] teste = this.Controls.Find("gridConsultaLog", true);
-            if (teste.Length > 0)
+            Control[] gridsLog = this.Controls.Find("gridConsultaLog", true);
+            if (gridsLog.Length > 0)
             {
-                DataGridView gridExportar = teste[0] as DataGridView;
+                DataGridView gridExportar = gridsLog[0] as DataGridView;
                 // The DataSource must be a DataTable; with no rows the user is told there is
                 // nothing to print.
                 if (gridExportar.DataSource != null && ((DataTable)gridExportar.DataSource).Rows.Count > 0)
