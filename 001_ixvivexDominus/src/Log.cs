@@ -424,7 +424,6 @@ namespace _ixvivex.Dominus
                     // event and item row.
                     CarregarDadosLog();
                     D.Parametros.Clear();
-                    D.Parametros.Clear();
                     D._ixvivexAddParametro("@sq_log", System.Data.SqlDbType.Int, System.Data.ParameterDirection.Output);
                     // An int output parameter is 4 bytes.
                     D.Parametros["@sq_log"].Size = 4;
