@@ -222,10 +222,10 @@ namespace _ixvivex.Dominus
         public string GetLogCamposValues(string tabela, Hashtable campos)
         {
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
-            var campost = GetLogCampos(tabela).Split('|');
-            for (int i = 0; i < campost.Length - 1; i++)
+            var camposLog = GetLogCampos(tabela).Split('|');
+            for (int i = 0; i < camposLog.Length - 1; i++)
             {
-                strBuilder.Append(campost[i].ToLower() + ":" + campos[campost[i]] + "|");
+                strBuilder.Append(camposLog[i].ToLower() + ":" + campos[camposLog[i]] + "|");
             }
             strBuilder.Capacity = strBuilder.Length;
             return strBuilder.ToString();
