@@ -36,17 +36,17 @@ namespace _ixvivex.Dominus
         {
             foreach (Control obj in c.Controls)
             {
-                String valor = obj.GetType().ToString();
+                String tipo = obj.GetType().ToString();
                 if (obj is TextBoxBase || obj is ComboBox)
-                    dtCopiarColar.Rows.Add(obj.Name, valor, obj.Text);
+                    dtCopiarColar.Rows.Add(obj.Name, tipo, obj.Text);
                 else if (obj is CheckBox)
-                    dtCopiarColar.Rows.Add(obj.Name, valor, ((CheckBox)obj).Checked);
+                    dtCopiarColar.Rows.Add(obj.Name, tipo, ((CheckBox)obj).Checked);
                 else if (obj is RadioButton)
-                    dtCopiarColar.Rows.Add(obj.Name, valor, ((RadioButton)obj).Checked);
+                    dtCopiarColar.Rows.Add(obj.Name, tipo, ((RadioButton)obj).Checked);
                 else if (obj is DateTimePicker)
-                    dtCopiarColar.Rows.Add(obj.Name, valor, ((DateTimePicker)obj).Value);
+                    dtCopiarColar.Rows.Add(obj.Name, tipo, ((DateTimePicker)obj).Value);
                 else if (obj is NumericUpDown)
-                    dtCopiarColar.Rows.Add(obj.Name, valor, ((NumericUpDown)obj).Value);
+                    dtCopiarColar.Rows.Add(obj.Name, tipo, ((NumericUpDown)obj).Value);
                 getControls(obj);
             }
         }
