@@ -115,7 +115,7 @@ namespace _ixvivex.Dominus
                 {
                     if (metodos[r].Name == "btnRetornar_Click")
                     {
-                        retornarClick = metodos[r] as MethodInfo;
+                        retornarClick = metodos[r];
                         break;
                     }
                 }//End For
