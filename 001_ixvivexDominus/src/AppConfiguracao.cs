@@ -209,7 +209,7 @@ namespace _ixvivex.Dominus
             String[] arrayPath = Assembly.GetExecutingAssembly().Location.Split('\\');
             for (int i = 0; i < arrayPath.Length-1; i++)
             {
-                path = path + arrayPath[i].ToString() + "\\";
+                path = path + arrayPath[i] + "\\";
             }
             return path;
         }
