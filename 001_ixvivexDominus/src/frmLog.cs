@@ -1611,22 +1611,22 @@ namespace _ixvivex.Dominus
                                     string dsTipo = DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'") != null && DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'").Length > 0 ? DtDatabase.DefaultView.ToTable().Select("nm_campo = '" + nmCamp[m] + "'")[0]["ds_tipo"].ToString() : "";
 
                                     //Caso tenha a chave do campo combobox então pesquisar a tabela base para esse campo e selecionar a descrição
-                                    string campob = htValorCampos[nmCamp[m]] != null ? htValorCampos[nmCamp[m]].ToString() : "";
-                                    if (dsTipo != null && dsTipo != "" && campob != "")
+                                    string valorCampo = htValorCampos[nmCamp[m]] != null ? htValorCampos[nmCamp[m]].ToString() : "";
+                                    if (dsTipo != null && dsTipo != "" && valorCampo != "")
                                     {
                                         string[] items = dsTipo.Split('|');
                                         for (int k = 0; k < items.Length - 1; k++)
                                         {
-                                            if (items[k].Substring(0, items[k].IndexOf(":")).Equals(campob))
+                                            if (items[k].Substring(0, items[k].IndexOf(":")).Equals(valorCampo))
                                             {
-                                                campob = items[k].Substring(items[k].IndexOf(":") + 1);
+                                                valorCampo = items[k].Substring(items[k].IndexOf(":") + 1);
                                                 break;
                                             }
                                         }
                                     }
                                     // Stored booleans appear as Sim and Não; everything else
                                     // appears as text.
-                                    row[nmCamp[m]] = campob.Equals("False") ? "Não" : campob.Equals("True") ? "Sim" : campob;
+                                    row[nmCamp[m]] = valorCampo.Equals("False") ? "Não" : valorCampo.Equals("True") ? "Sim" : valorCampo;
                                 }
                                 dtTabela.Rows.Add(row);
                             }
@@ -1774,20 +1774,20 @@ namespace _ixvivex.Dominus
                         else
                         {
                             //Caso tenha a chave do campo combobox então pesquisar a tabela base para esse campo e selecionar a descrição
-                            string campob = htValoresCampos[nmCampos2[i]] != null ? htValoresCampos[nmCampos2[i]].ToString() : "";
-                            if (dsTipo != null && dsTipo != "" && campob != "")
+                            string valorCampo = htValoresCampos[nmCampos2[i]] != null ? htValoresCampos[nmCampos2[i]].ToString() : "";
+                            if (dsTipo != null && dsTipo != "" && valorCampo != "")
                             {
                                 string[] items = dsTipo.Split('|');
                                 for (int j = 0; j < items.Length - 1; j++)
                                 {
-                                    if (items[j].Substring(0, items[j].IndexOf(":")).Equals(campob))
+                                    if (items[j].Substring(0, items[j].IndexOf(":")).Equals(valorCampo))
                                     {
-                                        campob = items[j].Substring(items[j].IndexOf(":") + 1);
+                                        valorCampo = items[j].Substring(items[j].IndexOf(":") + 1);
                                         break;
                                     }
                                 }
                             }
-                            CriarCampoNormal(panel, nmCampos2[i] + "&" + i, htCampos[nmCampos2[i]].ToString(), Xcamp, ref Ytela, tab, tamanhoTexto, indexChave, campob);
+                            CriarCampoNormal(panel, nmCampos2[i] + "&" + i, htCampos[nmCampos2[i]].ToString(), Xcamp, ref Ytela, tab, tamanhoTexto, indexChave, valorCampo);
                             Ytela += 25;
                         }
                     }
