@@ -379,12 +379,12 @@ namespace Licitari
                                     // "tabProposta¬<cnpj>¬<ano>¬<licitacao>¬<proposta>". They come
                                     // from the fields set in the ItensLicitacao setter, not from
                                     // the edited row.
-                                    string filtro = "tabProposta¬" +
+                                    string nomeAba = "tabProposta¬" +
                                         nuCnpj + "¬" +
                                         dtAno + "¬" +
                                         sqLicitacao + "¬" +
                                         nmProposta;
-                                    AposAlterarProposta(this, new PropostaEventArgs(nmProposta, filtro));
+                                    AposAlterarProposta(this, new PropostaEventArgs(nmProposta, nomeAba));
                                 }
                                 break;
                             }
