@@ -82,7 +82,7 @@ namespace Licitari
             this.txtPesquisar.TabIndex = 1;
             this.txtPesquisar.Text = "Pesquisar";
             this.txtPesquisar.TextChanged += new System.EventHandler(this.txtPesquisar_TextChanged);
-            this.txtPesquisar.Enter += new System.EventHandler(this.txtPesquisarMunicipio_Enter);
+            this.txtPesquisar.Enter += new System.EventHandler(this.txtPesquisar_Enter);
             this.txtPesquisar.Leave += new System.EventHandler(this.txtPesquisar_Leave);
             // 
             // pictureBox7

@@ -265,7 +265,7 @@ namespace Licitari
         }
 
         #region Txt
-        private void txtPesquisarMunicipio_Enter(object sender, EventArgs e)
+        private void txtPesquisar_Enter(object sender, EventArgs e)
         {
             // This clears the placeholder on focus. txtPesquisar_Leave restores it when the box is
             // left empty.
