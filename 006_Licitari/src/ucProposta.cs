@@ -186,7 +186,7 @@ namespace Licitari
 
         private void getValorTotal()
         {
-            double v = 0;
+            double vlTotal = 0;
             StringBuilder strFiltro = new StringBuilder();
             strFiltro.Append("nu_cnpj = '" + nuCnpj + "' ");
             strFiltro.Append("and dt_ano = '" + dtAno + "' ");
@@ -201,11 +201,11 @@ namespace Licitari
                 // so a comma-decimal culture reads "1.5" as 1,5. For example, quantity 2 and unit
                 // price 10,5 add 21 to the total. The unit price is converted without this
                 // replacement.
-                v += Convert.ToDouble(drItensProposta[i]["qt_itemLicitacao"].ToString().Replace(".",",")) * Convert.ToDouble(drItensProposta[i]["vl_unitario"].ToString());
+                vlTotal += Convert.ToDouble(drItensProposta[i]["qt_itemLicitacao"].ToString().Replace(".",",")) * Convert.ToDouble(drItensProposta[i]["vl_unitario"].ToString());
             }
             // "C2" formats with the current culture's currency symbol and two decimals, matching
             // the designer's "Total: R$ 0,00".
-            lblVlTotal.Text = "Total: " + v.ToString("C2");
+            lblVlTotal.Text = "Total: " + vlTotal.ToString("C2");
         }
         #endregion
 
