@@ -343,8 +343,8 @@ namespace Licitari
                             dtItensLicitacao.DefaultView[i]["vl_itemTotal"] = Convert.ToDouble(dtItensLicitacao.DefaultView[i]["qt_itemLicitacao"]) *
                                 Convert.ToDouble(dtItensLicitacao.DefaultView[i]["vl_itemProposta"]);
 
-                            int colIndex2 = superGridControl.PrimaryGrid.Columns["ico_cotado"].ColumnIndex;
-                            ((DevComponents.DotNetBar.SuperGrid.GridContainer)superGridControl.PrimaryGrid).GetCell(e.GridCell.RowIndex, colIndex2).Value = 
+                            int colIndexIcone = superGridControl.PrimaryGrid.Columns["ico_cotado"].ColumnIndex;
+                            ((DevComponents.DotNetBar.SuperGrid.GridContainer)superGridControl.PrimaryGrid).GetCell(e.GridCell.RowIndex, colIndexIcone).Value = 
                                 Properties.Resources.icoV; 
                         }
                         else if (e.GridCell.GridColumn.Name == "ds_marca")
