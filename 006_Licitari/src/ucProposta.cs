@@ -428,7 +428,7 @@ namespace Licitari
                 Rectangle rec = e.GridCell.Bounds;
                 int width = rec.Width;
                 int quantidade = e.GridCell.Value.ToString().Length;
-                double result = (double)quantidade / (double)width;
+                double result = (double)quantidade / width;
 
                 // The threshold is characters per pixel of cell width. For example, 40 characters
                 // in a 300-pixel cell gives 0,133, which is above 0,13, so the tooltip is shown.
