@@ -317,7 +317,7 @@ namespace Licitari
         }
 
         #region Dados Gerais
-        private void chbEppME_CheckedChanged(object sender, EventArgs e)
+        private void chkEppME_CheckedChanged(object sender, EventArgs e)
         {
 
         }
@@ -1865,7 +1865,7 @@ namespace Licitari
             chkEppME.TabIndex = 1;
             chkEppME.Text = "EPP/ME";
             chkEppME.UseVisualStyleBackColor = true;
-            chkEppME.CheckedChanged += new EventHandler(chbEppME_CheckedChanged);
+            chkEppME.CheckedChanged += new EventHandler(chkEppME_CheckedChanged);
 
             chkSimples.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             chkSimples.AutoSize = true;
