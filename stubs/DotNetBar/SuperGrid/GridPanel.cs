@@ -68,6 +68,9 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         internal void Vincular()
         {
+            // A linha em edição fica com o valor aceito: desvincular sem terminar a edição a deixaria aberta.
+            if (gvGrade.DataSource != null)
+                gvGrade.BindingContext[gvGrade.DataSource].EndCurrentEdit();
             gvGrade.DataSource = null;
             gvGrade.Columns.Clear();
             foreach (GridColumn coluna in columns)
