@@ -70,16 +70,16 @@ namespace Licitari.Tests
         }
 
         /// <summary>
-        /// Digita o texto na célula e tecla Enter, que grava e desce uma linha.
+        /// Digita o texto na célula e tecla Enter, que grava e desce uma linha, ou a tecla dada.
         /// </summary>
-        private static void Digitar(ucProposta uc, int linha, string coluna, string texto)
+        private static void Digitar(ucProposta uc, int linha, string coluna, string texto, Keys tecla = Keys.Enter)
         {
             DataGridView gvGrade = (DataGridView)Formularios.Controle<SuperGridControl>(uc, "superGridControl").Controls[0];
             gvGrade.Focus();
             gvGrade.CurrentCell = gvGrade[coluna, linha];
             gvGrade.BeginEdit(true);
             gvGrade.EditingControl.Text = texto;
-            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gvGrade.EditingControl, new object[] { Keys.Enter });
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gvGrade.EditingControl, new object[] { tecla });
         }
 
         private static DataRow ItemProposta(string nmProposta, string sqProduto)
@@ -204,6 +204,27 @@ namespace Licitari.Tests
                     Assert.Equal(0, uc.ItensLicitacao.DefaultView.Count);
                     Formularios.Controle<TextBox>(uc, "txtPesquisar").Text = "";
                     Assert.Equal(4, uc.ItensLicitacao.DefaultView.Count);
+                }
+            });
+        }
+
+        [Fact]
+        public void PesquisaDepoisDoPrecoAindaListaOItem()
+        {
+            Ambiente.NaThreadUI(() =>
+            {
+                using (frmPrincipal frm = new frmPrincipal())
+                {
+                    frm.Show();
+                    NovaProposta(frm, 0, "Proposta A");
+                    ucProposta uc = Proposta(frm);
+
+                    // O Tab fica na mesma linha: o preço aceito continua nela quando a primeira pesquisa
+                    // refaz o vínculo da grade.
+                    Digitar(uc, 0, "vl_itemProposta", "2,5", Keys.Tab);
+                    Formularios.Controle<TextBox>(uc, "txtPesquisar").Text = "papel";
+                    Assert.Equal(1, uc.ItensLicitacao.DefaultView.Count);
+                    Assert.Equal(2.5, uc.ItensLicitacao.DefaultView[0]["vl_itemProposta"]);
                 }
             });
         }
