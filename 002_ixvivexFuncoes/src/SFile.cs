@@ -51,14 +51,10 @@ namespace _ixvivex.Funcoes
         /// <param name="sKey">Key</param>
         public static void DF(string sInputFilename, string sOutputFilename, string sKey)
         {
-            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
-
-            DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
-            DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+            ICryptoTransform desdecrypt = Descriptografador(sKey);
 
             using (FileStream fsread = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read))
             {
-                ICryptoTransform desdecrypt = DES.CreateDecryptor();
                 CryptoStream cryptostreamDecr = new CryptoStream(fsread, desdecrypt, CryptoStreamMode.Read);
 
                 using (FileStream fsDecrypted = new FileStream(sOutputFilename, FileMode.Create, FileAccess.Write))
@@ -75,14 +71,10 @@ namespace _ixvivex.Funcoes
         /// <returns></returns>
         public static string DFM(string sInputFilename, string sKey)
         {
-            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
-
-            DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
-            DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+            ICryptoTransform desdecrypt = Descriptografador(sKey);
 
             using (FileStream fsread = new FileStream(sInputFilename, FileMode.Open, FileAccess.Read))
             {
-                ICryptoTransform desdecrypt = DES.CreateDecryptor();
                 CryptoStream cryptostreamDecr = new CryptoStream(fsread, desdecrypt, CryptoStreamMode.Read);
 
                 using (StreamReader ssr = new StreamReader(cryptostreamDecr))
@@ -90,6 +82,19 @@ namespace _ixvivex.Funcoes
                     return ssr.ReadToEnd();
                 }
             }
+        }
+        /// <summary>
+        /// Decryptor DES da chave, o mesmo para DF e DFM.
+        /// </summary>
+        /// <param name="sKey">Key</param>
+        private static ICryptoTransform Descriptografador(string sKey)
+        {
+            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
+
+            DES.Key = System.Text.Encoding.ASCII.GetBytes(sKey);
+            DES.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
+
+            return DES.CreateDecryptor();
         }
     }
     #endregion
